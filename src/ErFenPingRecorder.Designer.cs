@@ -577,11 +577,11 @@ namespace CopyVideo
 
         }
 
-        private System.Windows.Forms.Panel RecordPanel;
-        private AxDSOFramer.AxFramerControl axFramerControl1;
+        protected System.Windows.Forms.Panel RecordPanel;
+        protected AxDSOFramer.AxFramerControl axFramerControl1;
         private System.Windows.Forms.Timer RecordTimer;
         private System.Windows.Forms.ImageList OutLineImageList;
-        private CustomUILib.OutLineListView outLineListView;
+        protected CustomUILib.OutLineListView outLineListView;
         private System.Windows.Forms.Panel TopPanel;
         private System.Windows.Forms.PictureBox LogPictureBox;
         private CustomUILib.NoCuesButton CloseButton;

@@ -26,9 +26,9 @@ using Point = System.Drawing.Point;
 
 namespace CopyVideo
 {
-    public partial class ErFenPingRecorder : Form
+    public partial class ErFenPingRecorder : Form, IRecorder
     {
-        private const string DefaultSection = "ErFenPingSettings";
+        protected virtual string DefaultSection { get { return "ErFenPingSettings"; } }
         private Microsoft.Office.Interop.PowerPoint.Presentation _pptDoc;
         private Microsoft.Office.Interop.PowerPoint.Application pptApp;
         private const Int32 MaxSlideCount = 150;
@@ -119,7 +119,7 @@ namespace CopyVideo
         [DllImport("user32.dll")]
         public static extern IntPtr ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
-        private void SanFenPingRecorder_Resize(object sender, EventArgs e)
+        protected virtual void SanFenPingRecorder_Resize(object sender, EventArgs e)
         {
             Width = Screen.PrimaryScreen.Bounds.Width;
             Height = Screen.PrimaryScreen.Bounds.Height;
@@ -189,6 +189,29 @@ namespace CopyVideo
                 this.Log().Error("讲义不是正确的ppt格式 ErrorMesssage:" + ex.StackTrace);
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// Fills the outline with the slides' thumbnails and starts the show in the slide pane,
+        /// with the outline following the show.
+        /// </summary>
+        private void PPTOpened(object sender, AxDSOFramer._DFramerCtlEvents_OnDocumentOpenedEvent e)
+        {
+            this._pptDoc = (Microsoft.Office.Interop.PowerPoint.Presentation)e.document;
+            this.pptApp = this._pptDoc.Application;
+            DeleteAllTempThumbnail();
+            for (Int32 i = 1; i <= Math.Min(this._pptDoc.Slides.Count, MaxSlideCount); i++)
+            {
+                String thumbnail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".png");
+                this._pptDoc.Slides[i].Export(thumbnail, "PNG", 240, 180);
+                tempThumnailFullPath.Add(thumbnail);
+                using (Image image = Image.FromFile(thumbnail))
+                {
+                    outLineListView.AddItem(new Bitmap(image));
+                }
+            }
+            this.pptApp.SlideShowNextSlide += NextSildeHandler;
+            this._pptDoc.SlideShowSettings.Run();
         }
 
         public void NextSildeHandler(Microsoft.Office.Interop.PowerPoint.SlideShowWindow Wn)

@@ -24,7 +24,7 @@ namespace CopyVideo
 {
     public partial class SanFenPingSetting : SkinMain
     {
-        private SanFenPingRecorder _sanFenPingRecorder;
+        private IRecorder _sanFenPingRecorder;
         private DirectX.Capture.Capture _capture;
         private Filters _mFilters = new Filters();
         private int _screenRecorderIndex = -1;
@@ -49,7 +49,13 @@ namespace CopyVideo
         /// Every key read or written by this form is kept under this one section of the settings
         /// file.
         /// </summary>
-        private const string DefaultSection = "SanFenPingSettings";
+        protected virtual string DefaultSection { get { return "SanFenPingSettings"; } }
+
+        /// <summary>
+        /// The three-pane lecture needs a deck and a camera; the dialogs built on this one may not.
+        /// </summary>
+        protected virtual bool NeedsDeck { get { return true; } }
+        protected virtual bool CameraOptional { get { return false; } }
         private string _VideoQuality;
         private string _VideoFormat;
         private string _StartHotKey;
@@ -92,9 +98,10 @@ namespace CopyVideo
             {
                 // File.Copy without the overwrite flag throws when the target exists, so an
                 // earlier copy with the same name is deleted first.
-                if (File.Exists(officeFileName))
+                if (NeedsDeck && File.Exists(officeFileName))
                     File.Delete(officeFileName);
-                File.Copy(OfficeFileName.Text, officeFileName);
+                if (NeedsDeck)
+                    File.Copy(OfficeFileName.Text, officeFileName);
             }
             catch (Exception ex)
             {
@@ -105,7 +112,7 @@ namespace CopyVideo
                 return;
             }
             if (!this.RegistHotKey()) return;
-            _sanFenPingRecorder = new SanFenPingRecorder(officeFileName);
+            _sanFenPingRecorder = CreateRecorder(officeFileName);
             Visible = false;
             // The preview capture is disposed before the recorder dialog opens, so this form no
             // longer holds the webcam.
@@ -118,6 +125,14 @@ namespace CopyVideo
             // ShowDialog blocks until the recorder closes. This form then closes too.
             _sanFenPingRecorder.ShowDialog();
             this.Close();
+        }
+
+        /// <summary>
+        /// The recorder that this dialog opens, given the copy of the deck.
+        /// </summary>
+        protected virtual IRecorder CreateRecorder(string pptFilePath)
+        {
+            return new SanFenPingRecorder(pptFilePath);
         }
 
         /// <summary>
@@ -146,6 +161,7 @@ namespace CopyVideo
             this.SetWaterMarkTabStatus(_WaterMarkTabStatus);
             this.BindEvent();
             this.BindMoveEvent();
+            this.label3.Visible = this.OfficeFileName.Visible = this.OfficeFileSelectButton.Visible = NeedsDeck;
         }
 
         private void BindEvent()
@@ -517,6 +533,8 @@ namespace CopyVideo
             _RecordSettings.SetValue(DefaultSection, "WebCamDevice", WebCamDeviceList.Text);
             // The filter index is stored, not the combo position.
             _RecordSettings.SetValue(DefaultSection, "WebCamDeviceIndex", this._wbcamDeviceIndex);
+            // An optional camera, when there is one, is recorded over the picture.
+            _RecordSettings.SetValue(DefaultSection, "RecordWebCam", CameraOptional && WebCamDeviceIndexList.Count > 0 ? "TRUE" : "FALSE");
             _RecordSettings.SetValue(DefaultSection, "OfficeFileName", OfficeFileName.Text);
             _RecordSettings.SetValue(DefaultSection, "EnableWaterMark",EnableWaterMark.Checked ? "true" : "false");
             // The enum is stored as its int value. ReadRecordSettings casts it back.
@@ -989,14 +1007,14 @@ namespace CopyVideo
                 this.FilePath.Focus();
                 return false;
             }
-            if (this.OfficeFileName.Text.Trim() == string.Empty)
+            if (NeedsDeck && this.OfficeFileName.Text.Trim() == string.Empty)
             {
                 this.ShowCheckError("请导入讲义");
                 this.SwitchTabTo(1);
                 this.OfficeFileName.Focus();
                 return false;
             }
-            if (!File.Exists(this.OfficeFileName.Text.Trim()))
+            if (NeedsDeck && !File.Exists(this.OfficeFileName.Text.Trim()))
             {
                 this.ShowCheckError("讲义文件路径不存在");
                 this.SwitchTabTo(1);
@@ -1004,39 +1022,42 @@ namespace CopyVideo
                 return false;
             }
             // The comparison is case-sensitive, so a file ending in ".PPT" is rejected.
-            if (Path.GetExtension(this.OfficeFileName.Text.Trim()) != ".ppt" && Path.GetExtension(this.OfficeFileName.Text.Trim()) != ".pptx")
+            if (NeedsDeck && Path.GetExtension(this.OfficeFileName.Text.Trim()) != ".ppt" && Path.GetExtension(this.OfficeFileName.Text.Trim()) != ".pptx")
             {
                 this.ShowCheckError("讲义格式不正确，只支持ppt格式");
                 this.SwitchTabTo(1);
                 this.OfficeFileName.Focus();
                 return false;
             }
-            try
+            if (!CameraOptional || WebCamDeviceIndexList.Count > 0)
             {
-                if (WebCamDeviceIndexList.Count == 0)
+                try
                 {
-                    this.ShowCheckError("系统未安装摄像头！");
+                    if (WebCamDeviceIndexList.Count == 0)
+                    {
+                        this.ShowCheckError("系统未安装摄像头！");
+                        this.SwitchTabTo(3);
+                        this.WebCamDeviceList.Focus();
+                        return false;
+                    }
+                    // The capture is built again to prove the chosen camera opens. On success the
+                    // preview stays running.
+                    if (_capture != null)
+                    {
+                        _capture.PreviewWindow = null;
+                        _capture.Dispose();
+                        _capture = null;
+                    }
+                    _capture = new DirectX.Capture.Capture(_mFilters.VideoInputDevices[_wbcamDeviceIndex], null);
+                    _capture.PreviewWindow = this.PreviewPanel;
+                }
+                catch (Exception ex)
+                {
+                    this.ShowCheckError("无效的摄像头设置，请重新设置");
                     this.SwitchTabTo(3);
-                    this.WebCamDeviceList.Focus();
+                    WebCamDeviceList.Focus();
                     return false;
                 }
-                // The capture is built again to prove the chosen camera opens. On success the
-                // preview stays running.
-                if (_capture != null)
-                {
-                    _capture.PreviewWindow = null;
-                    _capture.Dispose();
-                    _capture = null;
-                }
-                _capture = new DirectX.Capture.Capture(_mFilters.VideoInputDevices[_wbcamDeviceIndex], null);
-                _capture.PreviewWindow = this.PreviewPanel;
-            }
-            catch (Exception ex)
-            {
-                this.ShowCheckError("无效的摄像头设置，请重新设置");
-                this.SwitchTabTo(3);
-                WebCamDeviceList.Focus();
-                return false;
             }
             if (this.RecordAudioCheckBox.Checked)
             {

@@ -788,13 +788,13 @@ namespace CopyVideo
                 if (this._hasDog)
                 {
                     arg.RecordWaterMark = this._RecordSettings.GetValue("RecordSettings", "EnableWaterMark", "true") == "true";
-                    WaterMarkLocation location = (WaterMarkLocation)int.Parse(this._RecordSettings.GetValue("RecordSettings", "WaterMarkLocation", ((int)WaterMarkLocation.BOTTOM_RIGHT).ToString()));
+                    WaterMarkLocation location = (WaterMarkLocation)int.Parse(this._RecordSettings.GetValue("RecordSettings", "WaterMarkLocation", ((int)WaterMarkLocation.RightBottom).ToString()));
                     arg.WaterMarkLoc = location;
                 }
                 else
                 {
                     arg.RecordWaterMark = true;
-                    arg.WaterMarkLoc = WaterMarkLocation.BOTTOM_RIGHT;
+                    arg.WaterMarkLoc = WaterMarkLocation.RightBottom;
                 }
                 string fFMpegCommander = this._mEncoder.GetFFMpegCommander(arg);
                 this._mEncoder.RunProcess(fFMpegCommander);

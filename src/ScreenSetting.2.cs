@@ -6,12 +6,12 @@ using NAudio;
 using NAudio.Wave;
 using DirectX.Capture;
 using CopyVideo.Common;
-using Utils;
 using System.Text.RegularExpressions;
 using AMS.Profile;
 using SmartHotKey;
 using FFMpegSharp;
 using System.IO;
+using Capture = DirectX.Capture.Capture;
 
 namespace CopyVideo
 {
@@ -119,22 +119,22 @@ namespace CopyVideo
             // The location is stored as the enum's integer value. A non-numeric stored value makes
             // int.Parse throw, and an integer that matches no member leaves every radio button as
             // the designer set it.
-            WaterMarkLocation loc = (WaterMarkLocation)int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkLocation", ((int)WaterMarkLocation.RIGHT_TOP).ToString()));
+            WaterMarkLocation loc = (WaterMarkLocation)int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkLocation", ((int)WaterMarkLocation.RightTop).ToString()));
             switch (loc)
             {
-                case WaterMarkLocation.RIGHT_TOP:
+                case WaterMarkLocation.RightTop:
                     RightTopRadioButton.Checked = true;
                     break;
-                case WaterMarkLocation.RIGHT_BOTTOM:
+                case WaterMarkLocation.RightBottom:
                     RighBottomRadioButton.Checked = true;
                     break;
-                case WaterMarkLocation.LEFT_TOP:
+                case WaterMarkLocation.LeftTop:
                     LeftTopRadioButton.Checked = true;
                     break;
-                case WaterMarkLocation.LEFT_BOTTOM:
+                case WaterMarkLocation.LeftBottom:
                     LeftBottomRadioButton.Checked = true;
                     break;
-                case WaterMarkLocation.CENTER:
+                case WaterMarkLocation.Center:
                     CenterRadioButton.Checked = true;
                     break;
             }
@@ -828,19 +828,19 @@ namespace CopyVideo
             switch (rbt.Name)
             {
                 case "RightTopRadioButton"://右上角
-                    _WaterMarkLoc = WaterMarkLocation.RIGHT_TOP;
+                    _WaterMarkLoc = WaterMarkLocation.RightTop;
                     break;
                 case "RighBottomRadioButton":
-                    _WaterMarkLoc = WaterMarkLocation.RIGHT_BOTTOM;
+                    _WaterMarkLoc = WaterMarkLocation.RightBottom;
                     break;
                 case "LeftTopRadioButton":
-                    _WaterMarkLoc = WaterMarkLocation.LEFT_TOP;
+                    _WaterMarkLoc = WaterMarkLocation.LeftTop;
                     break;
                 case "LeftBottomRadioButton":
-                    _WaterMarkLoc = WaterMarkLocation.LEFT_BOTTOM;
+                    _WaterMarkLoc = WaterMarkLocation.LeftBottom;
                     break;
                 case "CenterRadioButton":
-                    _WaterMarkLoc = WaterMarkLocation.CENTER;
+                    _WaterMarkLoc = WaterMarkLocation.Center;
                     break;
             }
         }

@@ -59,7 +59,7 @@ namespace CopyVideo
         AMS.Profile.Xml _RecordSettings = new AMS.Profile.Xml(Path.GetDirectoryName(Application.ExecutablePath) + "\\RecordSettings");
 
         int _WaterMarkTabStatus = 1;
-        WaterMarkLocation _WaterMarkLoc = WaterMarkLocation.RIGHTBOTTOM;
+        WaterMarkLocation _WaterMarkLoc = WaterMarkLocation.RightBottom;
         Image _PreImage;
         Image _PreWaterMarkImage; 
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Log;
+using LoggingExtensions.Logging;
 
 namespace CopyVideo
 {

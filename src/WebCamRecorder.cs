@@ -18,7 +18,7 @@ namespace CopyVideo
     /// Full-screen webcam recorder. A pause ends the encoder process and sets the finished segment
     /// aside, and Stop joins all segments into the configured output file.
     /// </summary>
-    public class WebCamRecorder : Form
+    public class WebCamRecorder : Form, IRecorder
     {
         private const string DefaultSection = "WebCamSettings";
         private readonly Xml _RecordSettings = new Xml(Path.GetDirectoryName(Application.ExecutablePath) + "\\RecordSettings");
@@ -275,14 +275,14 @@ namespace CopyVideo
                 {
                     arg.RecordWaterMark = _RecordSettings.GetValue(DefaultSection, "EnableWaterMark", "true") == "true";
                     var waterMarkLocation = (WaterMarkLocation)int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkLocation",
-                        ((int)WaterMarkLocation.RightDown).ToString()));
+                        ((int)WaterMarkLocation.RightBottom).ToString()));
                     arg.WaterMarkLoc = waterMarkLocation;
                 }
                 else
                 {
                     // Without the dongle the watermark cannot be switched off or moved.
                     arg.RecordWaterMark = true;
-                    arg.WaterMarkLoc = WaterMarkLocation.RightDown;
+                    arg.WaterMarkLoc = WaterMarkLocation.RightBottom;
                 }
 
                 var str = _mEncoder.GetFFMpegCommander(arg);
