@@ -125,15 +125,13 @@ namespace FFMpegSharp
         public void RunProcess(string command)
         {
             _ending = false;
-            _process = Start(command);
-            _process.EnableRaisingEvents = true;
-            _process.Exited += (s, e) =>
+            _process = Start(command, (s, e) =>
             {
                 if (!_ending)
                 {
                     Fail();
                 }
-            };
+            });
         }
 
         /// <summary>
@@ -161,7 +159,7 @@ namespace FFMpegSharp
         /// </summary>
         public void RunProcessWait(string command)
         {
-            Process process = Start(command);
+            Process process = Start(command, null);
             process.WaitForExit();
             if (process.ExitCode != 0)
             {
@@ -169,7 +167,7 @@ namespace FFMpegSharp
             }
         }
 
-        private Process Start(string command)
+        private Process Start(string command, EventHandler exited)
         {
             _log.Info("{0} {1}", _executable, command);
             lock (_lastLines)
@@ -199,6 +197,11 @@ namespace FFMpegSharp
                     }
                 }
             };
+            if (exited != null)
+            {
+                process.EnableRaisingEvents = true;
+                process.Exited += exited;
+            }
             process.Start();
             process.BeginErrorReadLine();
             return process;

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -18,36 +19,85 @@ namespace CopyVideo.Tests
     /// Drives the program's windows in a test: the test's steps run beside the program's modal
     /// windows on their thread, message boxes are read and closed, private parts are reached.
     /// </summary>
+    /// <summary>
+    /// Each test starts with no settings file and no message seen.
+    /// </summary>
+    public abstract class UiTest
+    {
+        protected UiTest()
+        {
+            File.Delete(Ui.SettingsFile);
+            Ui.Messages.Clear();
+            LoggingExtensions.Logging.Log.InitializeWith<LoggingExtensions.Logging.FileLog>();
+        }
+    }
+
     static class Ui
     {
         public static readonly string ExeFolder = Path.GetDirectoryName(Application.ExecutablePath);
+        public static readonly string TestFolder = AppDomain.CurrentDomain.BaseDirectory;
         public static readonly string SettingsFile = Path.Combine(ExeFolder, "RecordSettings");
 
         /// <summary>
         /// The texts of the message boxes shown so far; each is closed as soon as it is seen.
         /// </summary>
         public static readonly List<string> Messages = new List<string>();
+        private static readonly HashSet<Form> Closed = new HashSet<Form>();
 
         /// <summary>
-        /// Runs start (which may open modal windows) on a new STA thread while script runs its
+        /// All windows of the tests live on this one thread, as in the program.
+        /// </summary>
+        private static readonly Control Host = StartUiThread();
+
+        private static Control StartUiThread()
+        {
+            Control host = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                host = new Control();
+                host.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return host;
+        }
+
+        /// <summary>
+        /// Runs start (which may open modal windows) on the windows' thread while script runs its
         /// steps beside it: a step yields a condition to wait for, or a number of milliseconds.
         /// A step that opens a modal window posts it with Post. When the script ends, every
         /// window still open is closed.
         /// </summary>
-        public static void Run(Action start, Func<IEnumerable<object>> script = null, int timeoutSeconds = 120)
+        public static void Run(Action start, Func<IEnumerable<object>> script = null, int timeoutSeconds = 60)
         {
             Exception failure = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent finished = new ManualResetEvent(false);
+            Host.BeginInvoke((Action)(() =>
             {
                 IEnumerator<object> steps = (script ?? Nothing)().GetEnumerator();
                 object wait = null;
                 DateTime waitStart = DateTime.Now, deadline = DateTime.Now.AddSeconds(timeoutSeconds);
-                bool done = false;
+                bool done = false, started = false;
                 // Message boxes are closed by a timer of their own, which also ticks while a step
                 // waits for one to close.
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
                 closer.Tick += (s, e) => CloseMessages();
                 System.Windows.Forms.Timer stepper = new System.Windows.Forms.Timer { Interval = 100 };
+                Action finish = () =>
+                {
+                    CloseAll();
+                    if (started)
+                    {
+                        stepper.Dispose();
+                        closer.Dispose();
+                        finished.Set();
+                    }
+                };
                 stepper.Tick += (s, e) =>
                 {
                     if (!done && Ready(wait, waitStart))
@@ -71,7 +121,7 @@ namespace CopyVideo.Tests
                     }
                     if (done)
                     {
-                        CloseAll();
+                        finish();
                     }
                 };
                 closer.Start();
@@ -79,24 +129,19 @@ namespace CopyVideo.Tests
                 try
                 {
                     start();
-                    // Windows shown without a modal loop of their own are served here.
-                    while (!done)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
                 }
                 catch (Exception ex)
                 {
                     failure = failure ?? ex;
+                    done = true;
                 }
-                stepper.Dispose();
-                closer.Dispose();
-                CloseAll();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                started = true;
+                if (done)
+                {
+                    finish();
+                }
+            }));
+            finished.WaitOne();
             if (failure != null)
             {
                 throw new Exception("The program failed: " + failure.Message, failure);
@@ -130,7 +175,11 @@ namespace CopyVideo.Tests
         {
             foreach (MessageForm form in Application.OpenForms.OfType<MessageForm>().ToList())
             {
-                Messages.Add(form.Controls["MessageLabel"].Text);
+                // A dialog may need closing more than once, but its message counts once.
+                if (Closed.Add(form))
+                {
+                    Messages.Add(form.Controls["MessageLabel"].Text);
+                }
                 form.Close();
             }
         }
@@ -141,6 +190,88 @@ namespace CopyVideo.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 form.Close();
+            }
+        }
+
+        /// <summary>
+        /// A new empty folder for a test's videos.
+        /// </summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "CopyVideoTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// What ffprobe reads of a video file, e.g. "duration=4.2" or "width=320".
+        /// </summary>
+        public static string Probe(string file, string entries)
+        {
+            Process ffprobe = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries " + entries + " -of default=nw=1 \"" + file + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            string output = ffprobe.StandardOutput.ReadToEnd();
+            ffprobe.WaitForExit();
+            return output;
+        }
+
+        public static double Duration(string file)
+        {
+            string line = Probe(file, "format=duration").Trim();
+            return double.Parse(line.Substring(line.IndexOf('=') + 1), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Registers PowerPoint at path (or nowhere when null) where Windows programs look for it,
+        /// until disposed.
+        /// </summary>
+        public static IDisposable PowerPointAt(string path)
+        {
+            const string key = @"Software\Microsoft\Windows\CurrentVersion\App Paths\powerpnt.exe";
+            object before;
+            using (RegistryKey appPath = Registry.CurrentUser.CreateSubKey(key))
+            {
+                before = appPath.GetValue(string.Empty);
+                if (path == null)
+                {
+                    appPath.DeleteValue(string.Empty, false);
+                }
+                else
+                {
+                    appPath.SetValue(string.Empty, path);
+                }
+            }
+            return new Restore(() =>
+            {
+                using (RegistryKey appPath = Registry.CurrentUser.CreateSubKey(key))
+                {
+                    if (before == null)
+                    {
+                        appPath.DeleteValue(string.Empty, false);
+                    }
+                    else
+                    {
+                        appPath.SetValue(string.Empty, before);
+                    }
+                }
+            });
+        }
+
+        private class Restore : IDisposable
+        {
+            private readonly Action _restore;
+
+            public Restore(Action restore)
+            {
+                _restore = restore;
+            }
+
+            public void Dispose()
+            {
+                _restore();
             }
         }
 

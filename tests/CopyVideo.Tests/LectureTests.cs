@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AMS.Profile;
+using AxDSOFramer;
+using CCWin.SkinControl;
+using CustomUILib;
+using DirectX.Capture;
+using Microsoft.Office.Interop.PowerPoint;
+using Xunit;
+
+namespace CopyVideo.Tests
+{
+    public class LectureTests : UiTest
+    {
+        private readonly string _folder = Ui.NewFolder();
+        private readonly string _deck;
+
+        public LectureTests()
+        {
+            _deck = Path.Combine(Ui.NewFolder(), "lesson.pptx");
+            Ui.WriteDeck(_deck, "One", "Two", "Three");
+        }
+
+        /// <summary>
+        /// Fills in the dialog, opens its recorder and hands it to the steps.
+        /// </summary>
+        private IEnumerable<object> OpenRecorder<TSetting, TRecorder>(Func<TRecorder, IEnumerable<object>> steps)
+            where TSetting : SanFenPingSetting where TRecorder : Form
+        {
+            TSetting setting = Ui.Open<TSetting>();
+            yield return (Func<bool>)(() => setting.Visible);
+            Ui.Get<SkinTextBox>(setting, "FileName").Text = "lesson";
+            Ui.Get<SkinTextBox>(setting, "FilePath").Text = _folder;
+            Ui.Get<SkinTextBox>(setting, "OfficeFileName").Text = _deck;
+            Ui.Post(() => Ui.Click(setting, "NextButton"));
+            yield return (Func<bool>)(() => Ui.Open<TRecorder>() != null && Ui.Open<TRecorder>().Visible);
+            foreach (object step in steps(Ui.Open<TRecorder>()))
+            {
+                yield return step;
+            }
+        }
+
+        private static IEnumerable<object> Record(Form recorder)
+        {
+            Ui.Click(recorder, "StartButton");
+            yield return 2000;
+            Ui.Click(recorder, "StopButton");
+        }
+
+        private void AssertRecorded()
+        {
+            string video = Path.Combine(_folder, "lesson.MP4");
+            Assert.Equal(new[] { video }, Directory.GetFiles(_folder));
+            Assert.InRange(Ui.Duration(video), 1.5, 4);
+            Assert.Equal(new[] { "视频文件保存成功！" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void TwoPanesFollowTheSlidesBothWaysDrawRecordAndCleanUp()
+        {
+            List<string> thumbnails = null;
+            Ui.Run(() => new ErFenPingSetting().ShowDialog(), () => OpenRecorder<ErFenPingSetting, ErFenPingRecorder>(Steps));
+            AssertRecorded();
+            // The recorder deletes the copy of the deck that it was given, and its thumbnails.
+            Assert.True(File.Exists(_deck));
+            Assert.False(File.Exists(Path.Combine(Ui.ExeFolder, "lesson.pptx")));
+            Assert.DoesNotContain(thumbnails, File.Exists);
+            Xml settings = new Xml(Ui.SettingsFile);
+            Assert.Equal(_deck, settings.GetValue("ErFenPingSettings", "OfficeFileName", ""));
+            Assert.Equal("TRUE", settings.GetValue("ErFenPingSettings", "RecordWebCam", ""));
+
+            IEnumerable<object> Steps(ErFenPingRecorder recorder)
+            {
+                OutLineListView outline = Ui.Get<OutLineListView>(recorder, "outLineListView");
+                yield return (Func<bool>)(() => outline.SelectedIndex == 0);
+                thumbnails = Ui.Get<List<string>>(recorder, "tempThumnailFullPath").ToList();
+                Assert.Equal(3, thumbnails.Count(File.Exists));
+                AxFramerControl slide = Ui.Get<AxFramerControl>(recorder, "axFramerControl1");
+                SlideShowView show = ((Presentation)slide.ActiveDocument).SlideShowWindow.View;
+                // A click on the third thumbnail shows the third slide.
+                outline.SelectedIndex = 2;
+                recorder.outLineListView_ItemSelected(outline, EventArgs.Empty);
+                Assert.Equal(3, show.CurrentShowPosition);
+                // Going back in the slide moves the outline.
+                Ui.Call(slide, "OnKeyDown", new KeyEventArgs(Keys.Left));
+                Assert.Equal(2, show.CurrentShowPosition);
+                yield return (Func<bool>)(() => outline.SelectedIndex == 1);
+
+                Ui.Click(recorder, "BeginDrawPictureBox");
+                Whiteboard board = Ui.Get<Whiteboard>(recorder, "_whiteboard");
+                Assert.True(board.Visible);
+                Ui.Click(recorder, "colorSelectButton3");
+                Ui.Click(recorder, "pictPenBallL");
+                Assert.Equal(Ui.Get<ColorSelectButton>(recorder, "colorSelectButton3").ColorForSelect, board.mInkPicture.DefaultDrawingAttributes.Color);
+                Assert.Equal(200, board.mInkPicture.DefaultDrawingAttributes.Width);
+                InkTests.Draw(board.mInkPicture, new Point(20, 20), new Point(200, 60));
+                Assert.Equal(1, board.mInkPicture.Ink.Strokes.Count);
+                // A new slide starts a clean board.
+                Ui.Click(recorder, "BeginDrawPictureBox");
+                Assert.False(board.Visible);
+                recorder.outLineListView_ItemSelected(outline, EventArgs.Empty);
+                Assert.Equal(0, board.mInkPicture.Ink.Strokes.Count);
+
+                foreach (object step in Record(recorder))
+                {
+                    yield return step;
+                }
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNotADeckIsRefused()
+        {
+            File.WriteAllText(_deck, "not a presentation");
+            Ui.Run(() => new ErFenPingRecorder(_deck).ShowDialog());
+            Assert.Equal(new[] { "讲义不是正确的ppt格式" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void ThreePanesShowTheCameraInTheRecordedAreaAndReleaseItOnClose()
+        {
+            SanFenPingRecorder closed = null;
+            Ui.Run(() => new SanFenPingSetting().ShowDialog(), () => OpenRecorder<SanFenPingSetting, SanFenPingRecorder>(Steps));
+            AssertRecorded();
+            Assert.Null(Ui.Get<Capture>(closed, "_capture"));
+
+            IEnumerable<object> Steps(SanFenPingRecorder recorder)
+            {
+                closed = recorder;
+                Panel area = Ui.Get<Panel>(recorder, "RecordPanel");
+                Capture camera = Ui.Get<Capture>(recorder, "_capture");
+                Assert.Same(area, camera.PreviewWindow.Parent);
+                Assert.True(area.ClientRectangle.Contains(camera.PreviewWindow.Bounds));
+                Assert.False(camera.PreviewWindow.Bounds.IntersectsWith(Ui.Get<AxFramerControl>(recorder, "axFramerControl1").Bounds));
+                Assert.False(camera.PreviewWindow.Bounds.IntersectsWith(Ui.Get<OutLineListView>(recorder, "outLineListView").Bounds));
+                return Record(recorder);
+            }
+        }
+
+        [Fact]
+        public void OnePaneGivesTheWholeAreaToTheSlide()
+        {
+            Ui.Run(() => new YiFenPingSetting().ShowDialog(), () => OpenRecorder<YiFenPingSetting, YiFenPingRecorder>(Steps));
+            AssertRecorded();
+
+            IEnumerable<object> Steps(YiFenPingRecorder recorder)
+            {
+                Assert.False(Ui.Get<OutLineListView>(recorder, "outLineListView").Visible);
+                Assert.Equal(Ui.Get<Panel>(recorder, "RecordPanel").ClientRectangle, Ui.Get<AxFramerControl>(recorder, "axFramerControl1").Bounds);
+                return Record(recorder);
+            }
+        }
+
+        [Fact]
+        public void TheDialogsNeedADeckAndACameraAsTheirModeDoes()
+        {
+            Ui.Run(() => new SanFenPingSetting().ShowDialog(), () => Check<SanFenPingSetting>("讲义格式不正确，只支持ppt格式", "系统未安装摄像头！"));
+            Ui.Run(() => new ErFenPingSetting().ShowDialog(), () => Check<ErFenPingSetting>("讲义格式不正确，只支持ppt格式", null));
+            Ui.Run(() => new WebCamSetting().ShowDialog(), () => Check<WebCamSetting>(null, "系统未安装摄像头！"));
+
+            IEnumerable<object> Check<T>(string notADeck, string noCamera) where T : SanFenPingSetting
+            {
+                T setting = Ui.Open<T>();
+                yield return (Func<bool>)(() => setting.Visible);
+                Ui.Get<SkinTextBox>(setting, "FileName").Text = "lesson";
+                Ui.Get<SkinTextBox>(setting, "FilePath").Text = _folder;
+                string text = Path.ChangeExtension(_deck, ".txt");
+                File.WriteAllText(text, "");
+                Ui.Get<SkinTextBox>(setting, "OfficeFileName").Text = text;
+                Ui.Messages.Clear();
+                Assert.Equal(notADeck == null, (bool)Ui.Call(setting, "CheckInput"));
+                Assert.Equal(notADeck == null ? new string[0] : new[] { notADeck }, Ui.Messages);
+                Ui.Get<SkinTextBox>(setting, "OfficeFileName").Text = _deck;
+                Ui.Get<List<int>>(setting, "WebCamDeviceIndexList").Clear();
+                Ui.Messages.Clear();
+                Assert.Equal(noCamera == null, (bool)Ui.Call(setting, "CheckInput"));
+                Assert.Equal(noCamera == null ? new string[0] : new[] { noCamera }, Ui.Messages);
+            }
+        }
+    }
+}
