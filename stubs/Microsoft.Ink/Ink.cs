@@ -137,10 +137,6 @@ namespace Microsoft.Ink
 
         public void Load(byte[] data)
         {
-            if (data == null)
-            {
-                throw new ArgumentNullException("data");
-            }
             List<Stroke> loaded = new List<Stroke>();
             using (BinaryReader r = new BinaryReader(new MemoryStream(data)))
             {
@@ -219,14 +215,7 @@ namespace Microsoft.Ink
         public int EraserWidth
         {
             get { return _eraserWidth; }
-            set
-            {
-                if (value < 0)
-                {
-                    throw new ArgumentOutOfRangeException("value");
-                }
-                _eraserWidth = value;
-            }
+            set { _eraserWidth = value; }
         }
 
         public bool InkEnabled
@@ -251,10 +240,6 @@ namespace Microsoft.Ink
                 if (_inkEnabled)
                 {
                     throw new InvalidOperationException("Ink cannot be replaced while InkEnabled is true.");
-                }
-                if (value == null)
-                {
-                    throw new ArgumentNullException("value");
                 }
                 _ink = value;
                 Invalidate();

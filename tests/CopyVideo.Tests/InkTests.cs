@@ -29,7 +29,7 @@ namespace CopyVideo.Tests
         }
 
         [Fact]
-        public void UndoStepsBackOverStrokesErasedStrokesAndClearing()
+        public void UndoStepsBackOverStrokesErasedStrokesAndClearingAndThePointEraserCuts()
         {
             Whiteboard board = null;
             Ui.Run(() => { board = new Whiteboard(); board.Show(); }, Script);
@@ -57,6 +57,12 @@ namespace CopyVideo.Tests
                 Assert.Equal(0, strokes());
                 board.Undo();
                 Assert.Equal(2, strokes());
+                // The point eraser cuts a stroke in two.
+                picture.EraserMode = InkOverlayEraserMode.PointErase;
+                picture.EraserWidth = 200;
+                board.CleanerMode = false;
+                Draw(picture, new Point(100, 130), new Point(100, 150));
+                Assert.Equal(3, strokes());
             }
         }
     }
