@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
@@ -7,10 +7,7 @@ namespace CopyVideo
 {
     public enum OfficeComponent
     {
-        Word,
-        Excel,
-        PowerPoint,
-        Outlook
+        PowerPoint
     }
 
     /// <summary>
@@ -20,31 +17,19 @@ namespace CopyVideo
     public static class OfficeVersionDetector
     {
         const string AppPaths = @"Software\Microsoft\Windows\CurrentVersion\App Paths\";
+        static readonly Dictionary<OfficeComponent, string> Programs = new Dictionary<OfficeComponent, string>
+        {
+            { OfficeComponent.PowerPoint, "powerpnt.exe" }
+        };
 
         /// <summary>
         /// The full path of the component's program, or an empty string when it is not installed.
         /// </summary>
         public static string GetComponentPath(OfficeComponent component)
         {
-            string exe;
-            switch (component)
-            {
-                case OfficeComponent.Word:
-                    exe = "winword.exe";
-                    break;
-                case OfficeComponent.Excel:
-                    exe = "excel.exe";
-                    break;
-                case OfficeComponent.Outlook:
-                    exe = "outlook.exe";
-                    break;
-                default:
-                    exe = "powerpnt.exe";
-                    break;
-            }
             foreach (RegistryKey root in new[] { Registry.CurrentUser, Registry.LocalMachine })
             {
-                using (RegistryKey key = root.OpenSubKey(AppPaths + exe, false))
+                using (RegistryKey key = root.OpenSubKey(AppPaths + Programs[component], false))
                 {
                     object path = key == null ? null : key.GetValue(string.Empty);
                     if (path != null && path.ToString() != string.Empty)

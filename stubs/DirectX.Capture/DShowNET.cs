@@ -8,7 +8,6 @@ namespace DShowNET
     public static class FilterCategory
     {
         public static readonly Guid AudioInputDevice = new Guid("33d9a762-90c8-11d0-bd43-00a0c911ce86");
-        public static readonly Guid VideoInputDevice = new Guid("860bb310-5d01-11d0-bd3b-00a0c911ce86");
     }
 }
 
@@ -29,9 +28,7 @@ namespace DShowNET.Device
         public static bool GetDevicesOfCat(Guid category, out ArrayList devices)
         {
             devices = new ArrayList();
-            string[] names = category == FilterCategory.AudioInputDevice ? StandIn.Devices.Audio
-                : category == FilterCategory.VideoInputDevice ? StandIn.Devices.Video : new string[0];
-            foreach (string name in names)
+            foreach (string name in category == FilterCategory.AudioInputDevice ? StandIn.Devices.Audio : new string[0])
             {
                 devices.Add(new DsDevice(name));
             }

@@ -17,10 +17,7 @@ namespace Microsoft.Office.Core
     public enum MsoTriState
     {
         msoTrue = -1,
-        msoFalse = 0,
-        msoCTrue = 1,
-        msoTriStateToggle = -3,
-        msoTriStateMixed = -2
+        msoFalse = 0
     }
 }
 
@@ -142,7 +139,7 @@ namespace Microsoft.Office.Interop.PowerPoint
             _lines = lines;
         }
 
-        public int SlideIndex { get; private set; }
+        internal int SlideIndex { get; private set; }
 
         /// <summary>
         /// Writes the slide as a picture of the given size.
@@ -229,7 +226,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         public int CurrentShowPosition { get; private set; }
 
-        public Slide Slide
+        internal Slide Slide
         {
             get { return _window.Presentation.Slides[CurrentShowPosition]; }
         }
