@@ -11,7 +11,7 @@ namespace CustomUILib
     /// A click flips Checked before the Click event is raised. Setting Checked in code only
     /// changes the look.
     /// </summary>
-    public class CheckButton : Button
+    public class CheckButton : NoCuesButton
     {
         private bool _checked;
         private Image _plainImage;
@@ -87,11 +87,6 @@ namespace CustomUILib
                 _plainForeColor = value;
                 UpdateLook();
             }
-        }
-
-        protected override bool ShowFocusCues
-        {
-            get { return false; }
         }
 
         protected override void OnClick(EventArgs e)
