@@ -100,23 +100,36 @@ namespace CopyVideo
             }
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        /// <summary>
+        /// ScreenRecorder closes the frame from its own FormClosed, while the recorder is still the
+        /// active modal form, and then Mono's Form.Close leaves every other form open. So the frame
+        /// is disposed, which closes it and the windows it owns and frees the camera.
+        /// </summary>
+        public new void Close()
         {
-            foreach (Form edge in _edges)
+            Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
             {
-                edge.Close();
+                foreach (Form edge in _edges)
+                {
+                    edge.Dispose();
+                }
+                if (_capture != null)
+                {
+                    _capture.Dispose();
+                    _capture = null;
+                }
+                if (_webCamDisplay != null)
+                {
+                    _webCamDisplay.Dispose();
+                    _webCamDisplay = null;
+                }
             }
-            if (_capture != null)
-            {
-                _capture.Dispose();
-                _capture = null;
-            }
-            if (_webCamDisplay != null)
-            {
-                _webCamDisplay.Close();
-                _webCamDisplay = null;
-            }
-            base.OnFormClosed(e);
+            base.Dispose(disposing);
         }
 
         private void SetArea(Rectangle area)

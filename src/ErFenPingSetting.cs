@@ -8,6 +8,8 @@ namespace CopyVideo
     {
         protected override string DefaultSection { get { return "ErFenPingSettings"; } }
 
+        protected override string ModeName { get { return "双屏录制"; } }
+
         protected override bool CameraOptional { get { return true; } }
 
         protected override IRecorder CreateRecorder(string pptFilePath)

@@ -56,6 +56,11 @@ namespace CopyVideo
         /// </summary>
         protected virtual bool NeedsDeck { get { return true; } }
         protected virtual bool CameraOptional { get { return false; } }
+
+        /// <summary>
+        /// The mode's name, in the header line and the default file name.
+        /// </summary>
+        protected virtual string ModeName { get { return "三屏录制"; } }
         private string _VideoQuality;
         private string _VideoFormat;
         private string _StartHotKey;
@@ -162,6 +167,10 @@ namespace CopyVideo
             this.BindEvent();
             this.BindMoveEvent();
             this.label3.Visible = this.OfficeFileName.Visible = this.OfficeFileSelectButton.Visible = NeedsDeck;
+            if (!this.AdertiseLabel.Text.StartsWith(ModeName))
+            {
+                this.AdertiseLabel.Text = ModeName;
+            }
         }
 
         private void BindEvent()
@@ -557,7 +566,7 @@ namespace CopyVideo
         private void ReadRecordSettings()
         {
             // The default name ends with the current year, month and day, not zero-padded.
-            FileName.Text = _RecordSettings.GetValue(DefaultSection, "FileName", "录课宝三屏录制视频" + String.Format("{0}年{1}月{2}日", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day));
+            FileName.Text = _RecordSettings.GetValue(DefaultSection, "FileName", "录课宝" + ModeName + "视频" + String.Format("{0}年{1}月{2}日", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day));
             FilePath.Text = _RecordSettings.GetValue(DefaultSection, "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             _VideoQuality = _RecordSettings.GetValue(DefaultSection, "VideoQuality", "超清");
             // An unknown stored value matches no case and leaves the three buttons in their

@@ -7,6 +7,8 @@ namespace CopyVideo
     {
         protected override string DefaultSection { get { return "WebCamSettings"; } }
 
+        protected override string ModeName { get { return "摄像头录制"; } }
+
         protected override bool NeedsDeck { get { return false; } }
 
         protected override IRecorder CreateRecorder(string pptFilePath)

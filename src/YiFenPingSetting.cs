@@ -7,6 +7,8 @@ namespace CopyVideo
     {
         protected override string DefaultSection { get { return "YiFenPingSettings"; } }
 
+        protected override string ModeName { get { return "单屏讲义"; } }
+
         protected override IRecorder CreateRecorder(string pptFilePath)
         {
             return new YiFenPingRecorder(pptFilePath);

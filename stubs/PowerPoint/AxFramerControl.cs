@@ -40,7 +40,8 @@ namespace AxDSOFramer
         public void Open(object document)
         {
             Presentation presentation = new Presentation((string)document, new Microsoft.Office.Interop.PowerPoint.Application());
-            presentation.Changed += (s, e) => Invalidate();
+            // As PowerPoint does, a new slide is drawn before GotoSlide returns.
+            presentation.Changed += (s, e) => Refresh();
             ActiveDocument = presentation;
             Invalidate();
             if (OnDocumentOpened != null)

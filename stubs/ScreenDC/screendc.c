@@ -1,16 +1,182 @@
-/* Stand-in for the Windows screen device-context calls of gdi32.dll and user32.dll, which Mono's
-   dllmap in App.config points here. This system has no Windows screen to copy from: no device
-   context or bitmap can be made, so every call answers with its failure value and the callers
-   take their own logged fallback. */
+/* Replacement for the Windows screen device-context calls of gdi32.dll and user32.dll, which
+   Mono's dllmap in App.config points here. The screen is this X display (the one in DISPLAY).
+   A bitmap is a libgdiplus bitmap over pixels of its own, because Mono's Image.FromHbitmap hands
+   the handle to libgdiplus, which copies it as one of its bitmaps. BitBlt copies an area of the
+   screen into the bitmap selected into a memory DC. On Windows a window that was covered is seen
+   at once when the cover is hidden; here X's Composite extension is asked to keep every top-level
+   window's picture, so that a copy taken right after hiding a window holds what lies under it. */
+#include <stdint.h>
+#include <stdlib.h>
+#include <X11/Xlib.h>
+#include <X11/Xutil.h>
+#include <X11/extensions/Xcomposite.h>
+
 typedef void *HANDLE;
 
-HANDLE GetDesktopWindow(void) { return 0; }
-HANDLE GetDC(HANDLE window) { return 0; }
-int ReleaseDC(HANDLE window, HANDLE dc) { return 0; }
-int GetSystemMetrics(int index) { return 0; }
-HANDLE CreateCompatibleDC(HANDLE dc) { return 0; }
-HANDLE CreateCompatibleBitmap(HANDLE dc, int width, int height) { return 0; }
-HANDLE SelectObject(HANDLE dc, HANDLE object) { return 0; }
-int BitBlt(HANDLE dest, int x, int y, int width, int height, HANDLE source, int sourceX, int sourceY, int rop) { return 0; }
-HANDLE DeleteDC(HANDLE dc) { return 0; }
-HANDLE DeleteObject(HANDLE object) { return 0; }
+#define PIXEL_FORMAT_32BPP_RGB 0x00022009
+int GdipCreateBitmapFromScan0(int width, int height, int stride, int format, void *scan0, void **bitmap);
+int GdipDisposeImage(void *image);
+
+struct bitmap
+{
+    void *image;
+    int width, height;
+    uint32_t *pixels;
+    struct bitmap *next;
+};
+
+struct memory_dc
+{
+    struct bitmap *selected;
+};
+
+static Display *display;
+static struct bitmap *bitmaps;
+static int screen_dc;
+
+static Display *screen(void)
+{
+    int event_base, error_base;
+    if (!display && (display = XOpenDisplay(NULL)) && XCompositeQueryExtension(display, &event_base, &error_base))
+    {
+        XCompositeRedirectSubwindows(display, DefaultRootWindow(display), CompositeRedirectAutomatic);
+        XSync(display, False);
+    }
+    return display;
+}
+
+static struct bitmap *find(HANDLE image)
+{
+    struct bitmap *b = bitmaps;
+    while (b && b->image != image)
+    {
+        b = b->next;
+    }
+    return b;
+}
+
+HANDLE GetDesktopWindow(void)
+{
+    return screen() ? (HANDLE)DefaultRootWindow(display) : 0;
+}
+
+HANDLE GetDC(HANDLE window)
+{
+    return screen() ? &screen_dc : 0;
+}
+
+int ReleaseDC(HANDLE window, HANDLE dc)
+{
+    return dc == &screen_dc;
+}
+
+int GetSystemMetrics(int index)
+{
+    if (!screen())
+    {
+        return 0;
+    }
+    switch (index)
+    {
+    case 0: return DisplayWidth(display, DefaultScreen(display));
+    case 1: return DisplayHeight(display, DefaultScreen(display));
+    default: return 0;
+    }
+}
+
+HANDLE CreateCompatibleDC(HANDLE dc)
+{
+    return calloc(1, sizeof(struct memory_dc));
+}
+
+HANDLE CreateCompatibleBitmap(HANDLE dc, int width, int height)
+{
+    struct bitmap *b;
+    if (width <= 0 || height <= 0 || !(b = calloc(1, sizeof(struct bitmap))))
+    {
+        return 0;
+    }
+    b->width = width;
+    b->height = height;
+    b->pixels = calloc((size_t)width * height, 4);
+    if (!b->pixels || GdipCreateBitmapFromScan0(width, height, width * 4, PIXEL_FORMAT_32BPP_RGB, b->pixels, &b->image) != 0)
+    {
+        free(b->pixels);
+        free(b);
+        return 0;
+    }
+    b->next = bitmaps;
+    bitmaps = b;
+    return b->image;
+}
+
+HANDLE SelectObject(HANDLE dc, HANDLE object)
+{
+    struct memory_dc *memory = dc;
+    struct bitmap *before = memory->selected;
+    memory->selected = find(object);
+    return before ? before->image : 0;
+}
+
+/* Copies the screen area at (sourceX, sourceY) into the selected bitmap at (x, y), clipped to the
+   bitmap and to the screen. Only SRCCOPY is asked for. */
+int BitBlt(HANDLE dest, int x, int y, int width, int height, HANDLE source, int sourceX, int sourceY, int rop)
+{
+    struct bitmap *b = dest ? ((struct memory_dc *)dest)->selected : 0;
+    int screenWidth = GetSystemMetrics(0), screenHeight = GetSystemMetrics(1), row, column;
+    XImage *image;
+    if (!b || source != &screen_dc)
+    {
+        return 0;
+    }
+    if (x < 0) { sourceX -= x; width += x; x = 0; }
+    if (y < 0) { sourceY -= y; height += y; y = 0; }
+    if (sourceX < 0) { x -= sourceX; width += sourceX; sourceX = 0; }
+    if (sourceY < 0) { y -= sourceY; height += sourceY; sourceY = 0; }
+    if (width > b->width - x) width = b->width - x;
+    if (height > b->height - y) height = b->height - y;
+    if (width > screenWidth - sourceX) width = screenWidth - sourceX;
+    if (height > screenHeight - sourceY) height = screenHeight - sourceY;
+    if (width <= 0 || height <= 0)
+    {
+        return 1;
+    }
+    image = XGetImage(display, DefaultRootWindow(display), sourceX, sourceY, width, height, AllPlanes, ZPixmap);
+    if (!image)
+    {
+        return 0;
+    }
+    for (row = 0; row < height; row++)
+    {
+        for (column = 0; column < width; column++)
+        {
+            b->pixels[(size_t)(y + row) * b->width + x + column] = 0xff000000 | XGetPixel(image, column, row);
+        }
+    }
+    XDestroyImage(image);
+    return 1;
+}
+
+HANDLE DeleteDC(HANDLE dc)
+{
+    free(dc);
+    return (HANDLE)1;
+}
+
+HANDLE DeleteObject(HANDLE object)
+{
+    struct bitmap **link = &bitmaps, *b;
+    while (*link && (*link)->image != object)
+    {
+        link = &(*link)->next;
+    }
+    if (!(b = *link))
+    {
+        return 0;
+    }
+    *link = b->next;
+    GdipDisposeImage(b->image);
+    free(b->pixels);
+    free(b);
+    return (HANDLE)1;
+}

@@ -34,20 +34,25 @@ namespace CopyVideo.Tests
                 Ui.Call(home, "TopPanel_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 25, 10, 0));
                 Assert.Equal(left + 15, home.Left);
 
-                var dialogs = new Dictionary<string, Type>
+                // Each dialog names its own mode in its header and its default file name.
+                var dialogs = new Dictionary<string, Tuple<Type, string>>
                 {
-                    { "RecordScreenbutton", typeof(ScreenSetting) },
-                    { "WebCamButton", typeof(WebCamSetting) },
-                    { "YiFenPingButton", typeof(YiFenPingSetting) },
-                    { "ErFenPingButton", typeof(ErFenPingSetting) },
-                    { "SanFenPingButton", typeof(SanFenPingSetting) }
+                    { "RecordScreenbutton", Tuple.Create(typeof(ScreenSetting), "屏幕录制") },
+                    { "WebCamButton", Tuple.Create(typeof(WebCamSetting), "摄像头录制") },
+                    { "YiFenPingButton", Tuple.Create(typeof(YiFenPingSetting), "单屏讲义") },
+                    { "ErFenPingButton", Tuple.Create(typeof(ErFenPingSetting), "双屏录制") },
+                    { "SanFenPingButton", Tuple.Create(typeof(SanFenPingSetting), "三屏录制") }
                 };
+                string today = string.Format("{0}年{1}月{2}日", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
                 foreach (var mode in dialogs)
                 {
                     Ui.Post(() => Ui.Click(home, mode.Key));
-                    yield return (Func<bool>)(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == mode.Value && f.Visible));
+                    yield return (Func<bool>)(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == mode.Value.Item1 && f.Visible));
                     Assert.False(home.Visible);
-                    Application.OpenForms.Cast<Form>().Single(f => f.GetType() == mode.Value).Close();
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(f => f.GetType() == mode.Value.Item1);
+                    Assert.StartsWith(mode.Value.Item2, Ui.Get<Label>(dialog, "AdertiseLabel").Text);
+                    Assert.Equal("录课宝" + mode.Value.Item2 + "视频" + today, Ui.Get<Control>(dialog, "FileName").Text);
+                    dialog.Close();
                     yield return (Func<bool>)(() => home.Visible);
                 }
             }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AMS.Profile;
 using AxDSOFramer;
@@ -93,6 +95,14 @@ namespace CopyVideo.Tests
                 Ui.Click(recorder, "BeginDrawPictureBox");
                 Whiteboard board = Ui.Get<Whiteboard>(recorder, "_whiteboard");
                 Assert.True(board.Visible);
+                // In pen mode a thumbnail click shows its slide under the board. Text edges are
+                // smoothed otherwise on the screen than in a bitmap, so the board's background is
+                // to be far nearer the new slide than the one before.
+                Bitmap before = Picture(slide);
+                outline.SelectedIndex = 2;
+                recorder.outLineListView_ItemSelected(outline, EventArgs.Empty);
+                Bitmap background = (Bitmap)board.mInkPicture.BackgroundImage;
+                Assert.InRange(Differences(Picture(slide), background), 0, Differences(before, background) / 4);
                 Ui.Click(recorder, "colorSelectButton3");
                 Ui.Click(recorder, "pictPenBallL");
                 Assert.Equal(Ui.Get<ColorSelectButton>(recorder, "colorSelectButton3").ColorForSelect, board.mInkPicture.DefaultDrawingAttributes.Color);
@@ -110,6 +120,37 @@ namespace CopyVideo.Tests
                     yield return step;
                 }
             }
+        }
+
+        private static Bitmap Picture(Control control)
+        {
+            Bitmap picture = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(picture, control.ClientRectangle);
+            return picture;
+        }
+
+        /// <summary>
+        /// How many pixels are dark in one picture and light in the other: text edges are
+        /// smoothed otherwise on the screen than in a bitmap.
+        /// </summary>
+        private static int Differences(Bitmap one, Bitmap other)
+        {
+            int[] a = Pixels(one), b = Pixels(other);
+            return Enumerable.Range(0, a.Length).Count(i => Math.Abs(Brightness(a[i]) - Brightness(b[i])) > 128);
+        }
+
+        private static int[] Pixels(Bitmap picture)
+        {
+            var data = picture.LockBits(new Rectangle(Point.Empty, picture.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            int[] pixels = new int[picture.Width * picture.Height];
+            Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            picture.UnlockBits(data);
+            return pixels;
+        }
+
+        private static int Brightness(int argb)
+        {
+            return ((argb >> 16 & 255) + (argb >> 8 & 255) + (argb & 255)) / 3;
         }
 
         [Fact]

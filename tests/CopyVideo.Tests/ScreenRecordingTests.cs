@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AMS.Profile;
 using CCWin.SkinControl;
 using CustomUILib;
+using DirectX.Capture;
 using FFMpegSharp;
 using Xunit;
 
@@ -113,10 +114,13 @@ namespace CopyVideo.Tests
                 Ui.Click(setting, "RegionScreenButton");
                 Ui.Get<SkinTextBox>(setting, "RegionWidthTextBox").Text = "320";
                 Ui.Get<SkinTextBox>(setting, "RegionHeightTextBox").Text = "240";
+                Ui.Click(setting, "RecordWebCamButton");
                 Ui.Post(() => Ui.Click(setting, "NextButton"));
                 yield return (Func<bool>)(() => Ui.Open<ScreenRecorder>() != null && Ui.Open<ScreenRecorder>().Visible);
                 ScreenRecorder recorder = Ui.Open<ScreenRecorder>();
-                Assert.Equal(320, Ui.Get<CaptureWindow>(recorder, "_mCaptureWindow").GetRect().Width);
+                CaptureWindow frame = Ui.Get<CaptureWindow>(recorder, "_mCaptureWindow");
+                Assert.Equal(320, frame.GetRect().Width);
+                Assert.NotNull(Ui.Get<Capture>(frame, "_capture"));
                 // Start, after the countdown.
                 Ui.Click(recorder, "StartButton");
                 yield return 2000;
@@ -126,6 +130,15 @@ namespace CopyVideo.Tests
                 Ui.Click(recorder, "StartButton");
                 yield return 2000;
                 Ui.Click(recorder, "StopButton");
+                // Closing the active recorder closes the frame, its edges and the camera's window,
+                // and frees the camera. The window manager gives the focus to the window under
+                // the pointer.
+                Cursor.Position = recorder.PointToScreen(new System.Drawing.Point(10, 10));
+                yield return (Func<bool>)(() => Form.ActiveForm == recorder);
+                Ui.Post(() => Ui.Click(recorder, "CloseButton"));
+                yield return (Func<bool>)(() => Ui.Open<ScreenSetting>() == null);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => !(f is MessageForm));
+                Assert.Null(Ui.Get<Capture>(frame, "_capture"));
             }
         }
 
