@@ -681,7 +681,9 @@ namespace CopyVideo
         {
             if (_whiteboard != null)
             {
-                _whiteboard.Close();
+                // Close would leave the board open: Mono closes no other form while the
+                // recorder, a modal form, is the active one.
+                _whiteboard.Dispose();
                 _whiteboard = null;
             }
 

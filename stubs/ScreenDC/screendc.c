@@ -4,7 +4,9 @@
    the handle to libgdiplus, which copies it as one of its bitmaps. BitBlt copies an area of the
    screen into the bitmap selected into a memory DC. On Windows a window that was covered is seen
    at once when the cover is hidden; here X's Composite extension is asked to keep every top-level
-   window's picture, so that a copy taken right after hiding a window holds what lies under it. */
+   window's picture, so that a copy taken right after hiding a window holds what lies under it.
+   A window manager's frame stays on screen with the hidden window's last picture until the
+   manager has handled the hiding; the copy shows what lies under such a frame instead. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <X11/Xlib.h>
@@ -32,7 +34,7 @@ struct memory_dc
 
 static Display *display;
 static struct bitmap *bitmaps;
-static int screen_dc;
+static int screen_dc, composite;
 
 static Display *screen(void)
 {
@@ -40,6 +42,7 @@ static Display *screen(void)
     if (!display && (display = XOpenDisplay(NULL)) && XCompositeQueryExtension(display, &event_base, &error_base))
     {
         XCompositeRedirectSubwindows(display, DefaultRootWindow(display), CompositeRedirectAutomatic);
+        composite = 1;
         XSync(display, False);
     }
     return display;
@@ -118,6 +121,100 @@ HANDLE SelectObject(HANDLE dc, HANDLE object)
     return before ? before->image : 0;
 }
 
+/* Whether a top-level window has windows inside it and shows none of them: the frame of a
+   window that the program has hidden. */
+static int hidden_frame(Window window)
+{
+    Window root, parent, *children;
+    unsigned int count, i;
+    XWindowAttributes attributes;
+    int hidden;
+    if (!XQueryTree(display, window, &root, &parent, &children, &count))
+    {
+        return 0;
+    }
+    hidden = count > 0;
+    for (i = 0; i < count && hidden; i++)
+    {
+        hidden = XGetWindowAttributes(display, children[i], &attributes) && attributes.map_state == IsUnmapped;
+    }
+    if (children)
+    {
+        XFree(children);
+    }
+    return hidden;
+}
+
+/* Paints over each hidden frame in the copy of the screen at (left, top) the root's background
+   (black) and, from the bottom up, the pictures that Composite keeps of the other top-level
+   windows. */
+static void uncover(XImage *image, int left, int top)
+{
+    Window root, parent, *windows;
+    unsigned int count, i, j;
+    XWindowAttributes *attributes;
+    char *hidden;
+    int x, y, x0, y0, x1, y1;
+    XImage *picture;
+    if (!XQueryTree(display, DefaultRootWindow(display), &root, &parent, &windows, &count) || !count)
+    {
+        return;
+    }
+    attributes = calloc(count, sizeof(XWindowAttributes));
+    hidden = calloc(count, 1);
+    for (i = 0; attributes && hidden && i < count; i++)
+    {
+        if (!XGetWindowAttributes(display, windows[i], &attributes[i]) || attributes[i].class != InputOutput)
+        {
+            attributes[i].map_state = IsUnmapped;
+        }
+        hidden[i] = attributes[i].map_state == IsViewable && hidden_frame(windows[i]);
+    }
+    for (i = 0; attributes && hidden && i < count; i++)
+    {
+        if (!hidden[i])
+        {
+            continue;
+        }
+        x0 = attributes[i].x > left ? attributes[i].x : left;
+        y0 = attributes[i].y > top ? attributes[i].y : top;
+        x1 = attributes[i].x + attributes[i].width + 2 * attributes[i].border_width;
+        y1 = attributes[i].y + attributes[i].height + 2 * attributes[i].border_width;
+        if (x1 > left + image->width) x1 = left + image->width;
+        if (y1 > top + image->height) y1 = top + image->height;
+        for (y = y0; y < y1; y++)
+        {
+            for (x = x0; x < x1; x++)
+            {
+                XPutPixel(image, x - left, y - top, 0);
+            }
+        }
+        for (j = 0; j < count; j++)
+        {
+            XWindowAttributes *w = &attributes[j];
+            int wx0 = w->x + w->border_width, wy0 = w->y + w->border_width;
+            int px0 = x0 > wx0 ? x0 : wx0, py0 = y0 > wy0 ? y0 : wy0;
+            int px1 = x1 < wx0 + w->width ? x1 : wx0 + w->width, py1 = y1 < wy0 + w->height ? y1 : wy0 + w->height;
+            if (hidden[j] || w->map_state != IsViewable || px0 >= px1 || py0 >= py1
+                || !(picture = XGetImage(display, windows[j], px0 - wx0, py0 - wy0, px1 - px0, py1 - py0, AllPlanes, ZPixmap)))
+            {
+                continue;
+            }
+            for (y = py0; y < py1; y++)
+            {
+                for (x = px0; x < px1; x++)
+                {
+                    XPutPixel(image, x - left, y - top, XGetPixel(picture, x - px0, y - py0));
+                }
+            }
+            XDestroyImage(picture);
+        }
+    }
+    free(attributes);
+    free(hidden);
+    XFree(windows);
+}
+
 /* Copies the screen area at (sourceX, sourceY) into the selected bitmap at (x, y), clipped to the
    bitmap and to the screen. Only SRCCOPY is asked for. */
 int BitBlt(HANDLE dest, int x, int y, int width, int height, HANDLE source, int sourceX, int sourceY, int rop)
@@ -141,7 +238,15 @@ int BitBlt(HANDLE dest, int x, int y, int width, int height, HANDLE source, int 
     {
         return 1;
     }
+    /* The server is held so that no window changes or goes while the copy is made. */
+    XGrabServer(display);
     image = XGetImage(display, DefaultRootWindow(display), sourceX, sourceY, width, height, AllPlanes, ZPixmap);
+    if (image && composite)
+    {
+        uncover(image, sourceX, sourceY);
+    }
+    XUngrabServer(display);
+    XFlush(display);
     if (!image)
     {
         return 0;

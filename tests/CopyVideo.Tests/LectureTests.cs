@@ -95,12 +95,15 @@ namespace CopyVideo.Tests
                 Ui.Click(recorder, "BeginDrawPictureBox");
                 Whiteboard board = Ui.Get<Whiteboard>(recorder, "_whiteboard");
                 Assert.True(board.Visible);
+                // The window manager frames the board before the user clicks a thumbnail.
+                yield return 1000;
                 // In pen mode a thumbnail click shows its slide under the board. Text edges are
                 // smoothed otherwise on the screen than in a bitmap, so the board's background is
                 // to be far nearer the new slide than the one before.
                 Bitmap before = Picture(slide);
-                outline.SelectedIndex = 2;
-                recorder.outLineListView_ItemSelected(outline, EventArgs.Empty);
+                Rectangle third = ((List<Rectangle>)Ui.Call(outline, "ItemBounds"))[2];
+                Ui.Call(outline, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, third.X + 10, third.Y + 10, 0));
+                Assert.Equal(3, show.CurrentShowPosition);
                 Bitmap background = (Bitmap)board.mInkPicture.BackgroundImage;
                 Assert.InRange(Differences(Picture(slide), background), 0, Differences(before, background) / 4);
                 Ui.Click(recorder, "colorSelectButton3");
@@ -183,7 +186,7 @@ namespace CopyVideo.Tests
         }
 
         [Fact]
-        public void OnePaneGivesTheWholeAreaToTheSlide()
+        public void OnePaneGivesTheWholeAreaToTheSlideAndClosesTheBoardWithTheRecorder()
         {
             Ui.Run(() => new YiFenPingSetting().ShowDialog(), () => OpenRecorder<YiFenPingSetting, YiFenPingRecorder>(Steps));
             AssertRecorded();
@@ -192,7 +195,22 @@ namespace CopyVideo.Tests
             {
                 Assert.False(Ui.Get<OutLineListView>(recorder, "outLineListView").Visible);
                 Assert.Equal(Ui.Get<Panel>(recorder, "RecordPanel").ClientRectangle, Ui.Get<AxFramerControl>(recorder, "axFramerControl1").Bounds);
-                return Record(recorder);
+                Ui.Click(recorder, "BeginDrawPictureBox");
+                foreach (object step in Record(recorder))
+                {
+                    yield return step;
+                }
+                // Closing the active recorder after a recording in pen mode closes the board. The
+                // user comes from the board to the recorder's bar, and the window manager gives
+                // the focus to the window under the pointer.
+                Whiteboard board = Ui.Get<Whiteboard>(recorder, "_whiteboard");
+                Cursor.Position = board.PointToScreen(new Point(board.Width / 2, board.Height / 2));
+                yield return 200;
+                Cursor.Position = recorder.PointToScreen(new Point(10, 10));
+                yield return (Func<bool>)(() => Form.ActiveForm == recorder);
+                Ui.Post(() => Ui.Click(recorder, "CloseButton"));
+                yield return (Func<bool>)(() => Ui.Open<YiFenPingRecorder>() == null);
+                Assert.Null(Ui.Open<Whiteboard>());
             }
         }
 
