@@ -27,8 +27,8 @@ namespace CopyVideo
             try
             {
                 // This bitmap only supplies a Graphics for measuring the text.
-                Bitmap bit = new Bitmap(500, 500);
-                Graphics g = Graphics.FromImage(bit);
+                using Bitmap bit = new Bitmap(500, 500);
+                using Graphics g = Graphics.FromImage(bit);
                 float fonts = 7.5f;
                 // Maps Chinese font size names to points, e.g. "五号" gives 10.5. Any other name
                 // falls back to 7.5, the same as "六号".
@@ -86,7 +86,7 @@ namespace CopyVideo
                         fonts = 7.5f;
                         break;
                 }
-                Font fontSize = new Font(FontFamilyName, fonts, GraphicsUnit.Point);
+                using Font fontSize = new Font(FontFamilyName, fonts, GraphicsUnit.Point);
 
                 SizeF size; size = new SizeF();
                 size = g.MeasureString(WaterMarkString, fontSize);
@@ -94,9 +94,9 @@ namespace CopyVideo
                 // bitmap.
                 int width = (int)Math.Ceiling(size.Width);
                 int height = (int)Math.Ceiling(size.Height);
-                Bitmap Shadebit = new Bitmap(width, height);
-                Graphics gShadeText = Graphics.FromImage(Shadebit);
-                Brush OverLayBrush = new SolidBrush(FontColor);
+                using Bitmap Shadebit = new Bitmap(width, height);
+                using Graphics gShadeText = Graphics.FromImage(Shadebit);
+                using Brush OverLayBrush = new SolidBrush(FontColor);
                 gShadeText.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 gShadeText.SmoothingMode = SmoothingMode.HighQuality; //高质量
                 gShadeText.PixelOffsetMode = PixelOffsetMode.HighQuality;

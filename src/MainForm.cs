@@ -17,6 +17,7 @@ namespace CopyVideo {
             Visible = false;
             set.ShowDialog();
             Visible = true;
+            set.Dispose();
         }
 
         private void SanFenPingButton_Click(object sender, EventArgs e) {
@@ -24,6 +25,7 @@ namespace CopyVideo {
             Visible = false;
             sfpSetting.ShowDialog();
             Visible = true;
+            sfpSetting.Dispose();
         }
 
         private void ErFenPingButton_Click(object sender, EventArgs e) {
@@ -31,6 +33,7 @@ namespace CopyVideo {
             Visible = false;
             ersetting.ShowDialog();
             Visible = true;
+            ersetting.Dispose();
         }
 
         private void YiFenPingButton_Click(object sender, EventArgs e) {
@@ -38,6 +41,7 @@ namespace CopyVideo {
             Visible = false;
             yisetting.ShowDialog();
             Visible = true;
+            yisetting.Dispose();
         }
 
         private void WebCamButton_Click(object sender, EventArgs e) {
@@ -45,6 +49,7 @@ namespace CopyVideo {
             Visible = false;
             camSetting.ShowDialog();
             Visible = true;
+            camSetting.Dispose();
         }
 
         /// <summary>

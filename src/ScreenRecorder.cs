@@ -171,7 +171,8 @@ namespace CopyVideo
             }
             if (!this._mIsRecording)
             {
-                this.StartSub();
+                // ResumeSub also clears the paused flag, so a start while paused resumes.
+                this.ResumeSub();
             }
             this._SortCutLock = false;
         }
@@ -209,10 +210,12 @@ namespace CopyVideo
         private void ShowWaitForm()
         {
             this.CopyDesktopImage();
-            new WaitForm(0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height) { 
+            WaitForm waitForm = new WaitForm(0, 0, Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height) { 
                 TopMost = true,
                 BackgroundImage = this.mBmpBGImg
-            }.ShowDialog();
+            };
+            waitForm.ShowDialog();
+            waitForm.Dispose();
         }
 
         private void CloseButton_Click(object sender, EventArgs e)
@@ -678,6 +681,8 @@ namespace CopyVideo
             }
             else
             {
+                DeleteDC(hdc);
+                ReleaseDC(GetDesktopWindow(), desktopWindow);
                 this.Log<ScreenRecorder>().Error("等待画面抓取背景图片失败！", new object[0]);
             }
         }
@@ -706,9 +711,9 @@ namespace CopyVideo
         private void StartSub()
         {
             this._FileName = this._RecordSettings.GetValue("RecordSettings", "FileName", string.Empty);
-            this._FilePath = this._RecordSettings.GetValue("RecordSettings", "FilePath", string.Empty);
-            // FilePath must be a non-empty setting, or this index throws. A trailing backslash is
-            // added when it is missing.
+            this._FilePath = this._RecordSettings.GetValue("RecordSettings", "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            // With no folder saved yet, the settings dialog's default, the desktop, is used. A
+            // trailing backslash is added when it is missing.
             if (this._FilePath[this._FilePath.Length - 1] != '\\')
             {
                 this._FilePath = this._FilePath + @"\";

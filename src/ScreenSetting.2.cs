@@ -626,7 +626,7 @@ namespace CopyVideo
             }
             if (RecordAudioCheckBox.Checked)
             {
-                SelectedAudioDeviceIndex = AudioDeviceList.SelectedIndex;
+                SelectedAudioDeviceIndex = WaveInNumber(AudioDeviceList, AudioDeviceList.SelectedIndex);
                 //检查音频设备
                 if (AudioDeviceList.Text != "录制系统声音")
                 {
@@ -637,16 +637,17 @@ namespace CopyVideo
                     }
                     try
                     {
-                        // Building a recorder and starting monitoring serves as a probe that the
-                        // device can be opened. Cleanup runs on both success and failure so that
-                        // monitoring is not left running after validation.
+                        // A recorder of its own, started and stopped, proves that the device
+                        // opens; the level meter's recorder runs on. On failure the meter's
+                        // recorder, if there is one, is stopped.
                         Wave.AudioRecorder recorder = new Wave.AudioRecorder(SelectedAudioDeviceIndex);
-                        Mic.BeginMonitoring(SelectedAudioDeviceIndex);
-                        Mic.Cleanup();
+                        recorder.BeginMonitoring(SelectedAudioDeviceIndex);
+                        recorder.Cleanup();
                     }
                     catch (Exception)
                     {
-                        Mic.Cleanup();
+                        if (Mic != null)
+                            Mic.Cleanup();
                         ShowCheckError("音频设备无效，请重新设置");
                         SwitchTabTo(3);
                         AudioDeviceList.Focus();
@@ -850,8 +851,8 @@ namespace CopyVideo
             openOfficeDialog.Multiselect = false;
             // The filter limits selection to PNG files.
             openOfficeDialog.Filter = "PNG|*.png;";
-            openOfficeDialog.ShowDialog();
-            WaterMarkPicPath.Text = openOfficeDialog.FileName;
+            if (openOfficeDialog.ShowDialog() == DialogResult.OK)
+                WaterMarkPicPath.Text = openOfficeDialog.FileName;
         }
     }
 }

@@ -323,8 +323,8 @@ namespace CopyVideo
 
         private void PathSelectButton_Click(object sender, EventArgs e)
         {
-            folderBrowserDialog.ShowDialog();
-            this.FilePath.Text = folderBrowserDialog.SelectedPath;
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                this.FilePath.Text = folderBrowserDialog.SelectedPath;
         }
 
         private void GetDevices()
@@ -498,13 +498,12 @@ namespace CopyVideo
                         Mic.SampleAggregator.MaximumCalculated -= SampleAggregator_MaximumCalculated;
                         Mic.Cleanup();
                     }
-                    // The combo position is passed straight through as the recorder's device
-                    // number.
-                    Mic = new AudioRecorder(selectedMic);
+                    // The recorder takes the microphone's wave-in number, not its combo position.
+                    Mic = new AudioRecorder(WaveInNumber(AudioDeviceList, selectedMic));
                     Mic.MicrophoneLevel = 99;
                     Mic.SampleAggregator.MaximumCalculated += new EventHandler<MaxSampleEventArgs>(SampleAggregator_MaximumCalculated);
                     
-                    Mic.BeginMonitoring(selectedMic);
+                    Mic.BeginMonitoring(WaveInNumber(AudioDeviceList, selectedMic));
                     _prevDVNumber = selectedMic;
                 }
                 else
@@ -523,6 +522,17 @@ namespace CopyVideo
                 MessageForm.Show("麦克风不可用请重新设置");
             }
            
+        }
+
+        /// <summary>
+        /// The wave-in number of the microphone at this place in the audio list. System sound is
+        /// a DirectShow device alone, with no wave-in number, so a microphone listed after it is
+        /// one lower: [录制系统声音, A] gives A the number 0.
+        /// </summary>
+        internal static int WaveInNumber(CustomUILib.AnyWarpComboBox audioDevices, int index)
+        {
+            int systemSound = audioDevices.Items.IndexOf("录制系统声音");
+            return systemSound >= 0 && systemSound < index ? index - 1 : index;
         }
 
         private bool RegistHotKey()

@@ -75,6 +75,7 @@ namespace CopyVideo
             //图片在这里换
             Graphics g;
             g = Graphics.FromHwnd(Handle);
+            g.Dispose();
 
             if (_iCount == 0)
             {
@@ -150,6 +151,8 @@ namespace CopyVideo
             {
                 // On failure, mBmpBGImg keeps its earlier value, which is null on the first call,
                 // so Load sets no background.
+                DeleteDC(MemoryDC);
+                ReleaseDC(parentHandle, DesktopDC);
                 this.Log().Error("等待画面抓取背景图片失败！");
             }
         }
@@ -160,6 +163,7 @@ namespace CopyVideo
             if (disposing && (components != null))
             {
                 components.Dispose();
+                if (mBmpBGImg != null) { mBmpBGImg.Dispose(); }
             }
             base.Dispose(disposing);
         }

@@ -199,6 +199,7 @@ namespace CopyVideo
                 else
                 {
                     IsInResizeBorderFlag = false;
+                    this.Cursor = Cursors.Default;
                 }
             }
             #endregion

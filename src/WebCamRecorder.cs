@@ -173,9 +173,9 @@ namespace CopyVideo
         private void StartSub()
         {
             _FileName = _RecordSettings.GetValue(DefaultSection, "FileName", string.Empty);
-            _FilePath = _RecordSettings.GetValue(DefaultSection, "FilePath", string.Empty);
-            // FilePath must be non-empty, or this index is out of range. Example: "D:\Video"
-            // becomes "D:\Video\".
+            _FilePath = _RecordSettings.GetValue(DefaultSection, "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            // With no folder saved yet, the settings dialog's default, the desktop, is used.
+            // Example: "D:\Video" becomes "D:\Video\".
             if (_FilePath[_FilePath.Length - 1] != '\\')
             {
                 _FilePath = _FilePath + "\\";
@@ -337,6 +337,7 @@ namespace CopyVideo
                 PreviewPanel.Height);
             waitForm.BackgroundImage = mBmpBGImg;
             waitForm.ShowDialog();
+            waitForm.Dispose();
         }
 
         public void CopyDesktopImage()
@@ -369,6 +370,8 @@ namespace CopyVideo
             }
             else
             {
+                DeleteDC(hdcDest);
+                ReleaseDC(GetDesktopWindow(), hdcSrc);
                 this.Log().Error("等待画面抓取背景图片失败！");
             }
         }

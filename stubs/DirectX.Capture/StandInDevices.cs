@@ -10,7 +10,7 @@ namespace StandIn
         public const string SystemSound = "virtual-audio-capturer";
 
         public static readonly string[] Video = { Screen, Camera };
-        public static readonly string[] Audio = { Microphone, SystemSound };
+        public static readonly string[] Audio = { SystemSound, Microphone };
 
         /// <summary>
         /// The ffmpeg input options for a camera or audio device, or null for a name that is not

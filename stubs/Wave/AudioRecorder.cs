@@ -1,6 +1,7 @@
-// Stand-in for the Wave audio recorder library: monitors the level of an audio input device of
-// StandIn.Devices. The stand-in microphone gives a 440 Hz tone whose loudness swells and fades,
-// so the level meter moves; system sound is silent.
+// Stand-in for the Wave audio recorder library: monitors the level of a wave-in device, numbered
+// as Windows does among the audio input devices of StandIn.Devices that are not system sound
+// (a DirectShow device alone). The stand-in microphone gives a 440 Hz tone whose loudness swells
+// and fades, so the level meter moves.
 using System;
 using System.Windows.Forms;
 
@@ -45,13 +46,14 @@ namespace Wave
     public class AudioRecorder
     {
         private const int SampleRate = 44100;
+        private static readonly string[] WaveInDevices = Array.FindAll(StandIn.Devices.Audio, name => name != StandIn.Devices.SystemSound);
         private readonly Timer _timer = new Timer();
         private string _device;
         private long _position;
 
         public AudioRecorder(int deviceNumber)
         {
-            _device = StandIn.Devices.Audio[deviceNumber];
+            _device = WaveInDevices[deviceNumber];
             SampleAggregator = new SampleAggregator();
             MicrophoneLevel = 100;
             _timer.Interval = 100;
@@ -64,7 +66,7 @@ namespace Wave
 
         public void BeginMonitoring(int recordingDevice)
         {
-            _device = StandIn.Devices.Audio[recordingDevice];
+            _device = WaveInDevices[recordingDevice];
             _timer.Start();
         }
 

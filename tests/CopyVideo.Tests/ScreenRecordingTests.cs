@@ -87,8 +87,14 @@ namespace CopyVideo.Tests
                 name.Text = "lesson";
                 Ui.Get<SkinTextBox>(setting, "RegionWidthTextBox").Text = "100";
                 Ui.Messages.Clear();
+                // The microphone, listed after system sound, opens, and its meter runs on after
+                // the check.
+                Ui.Get<AnyWarpComboBox>(setting, "AudioDeviceList").Text = "Stand-in Microphone";
                 Assert.True((bool)Ui.Call(setting, "CheckInput"));
                 Assert.Empty(Ui.Messages);
+                AnyWarpProgressBar meter = Ui.Get<AnyWarpProgressBar>(setting, "AudioVolume");
+                int level = meter.Value;
+                yield return (Func<bool>)(() => meter.Value != level);
             }
         }
 
@@ -139,6 +145,39 @@ namespace CopyVideo.Tests
                 yield return (Func<bool>)(() => Ui.Open<ScreenSetting>() == null);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => !(f is MessageForm));
                 Assert.Null(Ui.Get<Capture>(frame, "_capture"));
+            }
+        }
+
+        [Fact]
+        public void WithNoFolderSavedTheDesktopIsUsedAndTheStartKeyResumesAPause()
+        {
+            string desktop = Ui.NewFolder();
+            Xml settings = new Xml(Ui.SettingsFile);
+            settings.SetValue("RecordSettings", "FileName", "lesson");
+            settings.SetValue("RecordSettings", "RecordWebCam", "FALSE");
+            settings.SetValue("RecordSettings", "RecordAudio", "FALSE");
+            string video = Path.Combine(desktop, "lesson.MP4");
+            ScreenRecorder recorder = null;
+            using (Ui.DesktopAt(desktop))
+            {
+                Ui.Run(() => { recorder = new ScreenRecorder(); recorder.ShowDialog(); }, Script);
+            }
+            Assert.Equal(new[] { video }, Directory.GetFiles(desktop));
+            Assert.InRange(Ui.Duration(video), 3.0, 6.0);
+            Assert.Equal(new[] { "视频文件保存成功！" }, Ui.Messages);
+
+            IEnumerable<object> Script()
+            {
+                yield return (Func<bool>)(() => recorder.Visible);
+                recorder.HotKeyStart();
+                yield return 2000;
+                recorder.HotKeyPause();
+                recorder.HotKeyStart();
+                yield return 2000;
+                // The pause key pauses again: the second part is moved away from the file's name.
+                recorder.HotKeyPause();
+                Assert.False(File.Exists(video));
+                recorder.HotKeyStop();
             }
         }
 

@@ -260,6 +260,39 @@ namespace CopyVideo.Tests
             });
         }
 
+        /// <summary>
+        /// Makes folder the desktop, where a recorder saves when no folder is set, until disposed.
+        /// </summary>
+        public static IDisposable DesktopAt(string folder)
+        {
+            string before = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", folder);
+            return new Restore(() => Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", before));
+        }
+
+        /// <summary>
+        /// Records for two seconds with the hot keys of a recorder that has no folder saved, and
+        /// gives the names of the files that it saved on the desktop.
+        /// </summary>
+        public static IEnumerable<string> RecordOnTheDesktop(Func<IRecorder> open)
+        {
+            string desktop = NewFolder();
+            IRecorder recorder = null;
+            using (DesktopAt(desktop))
+            {
+                Run(() => { recorder = open(); recorder.ShowDialog(); }, Script);
+            }
+            return Directory.GetFiles(desktop).Select(Path.GetFileName);
+
+            IEnumerable<object> Script()
+            {
+                yield return (Func<bool>)(() => ((Form)recorder).Visible);
+                recorder.HotKeyStart();
+                yield return 2000;
+                recorder.HotKeyStop();
+            }
+        }
+
         private class Restore : IDisposable
         {
             private readonly Action _restore;

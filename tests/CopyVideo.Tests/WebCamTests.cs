@@ -46,5 +46,16 @@ namespace CopyVideo.Tests
                 press("Control+F2");
             }
         }
+
+        [Fact]
+        public void WithNoFolderSavedTheRecordingGoesToTheDesktop()
+        {
+            Xml settings = new Xml(Ui.SettingsFile);
+            settings.SetValue("WebCamSettings", "FileName", "camera");
+            settings.SetValue("WebCamSettings", "WebCamDeviceIndex", "1");
+            settings.SetValue("WebCamSettings", "RecordAudio", "FALSE");
+            Assert.Equal(new[] { "camera.MP4" }, Ui.RecordOnTheDesktop(() => new WebCamRecorder()));
+            Assert.Equal(new[] { "视频文件保存成功！" }, Ui.Messages);
+        }
     }
 }
