@@ -179,6 +179,8 @@ namespace CopyVideo
         {
             try
             {
+                // Removed first, so that opening the deck again runs the handler once.
+                this.axFramerControl1.OnDocumentOpened -= this.PPTOpened;
                 this.axFramerControl1.OnDocumentOpened += this.PPTOpened;
                 this.axFramerControl1.Open(this._pptFilePath);
             }
@@ -299,9 +301,9 @@ namespace CopyVideo
         private void StartSub()
         {
             _FileName = _RecordSettings.GetValue(DefaultSection, "FileName", String.Empty);
-            _FilePath = _RecordSettings.GetValue(DefaultSection, "FilePath", String.Empty);
-            // FilePath must be set, because an empty value makes the index -1 and throws. A path
-            // without a trailing backslash gets one, so "D:\Video" becomes "D:\Video\".
+            _FilePath = _RecordSettings.GetValue(DefaultSection, "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            // With no folder saved yet, the settings dialog's default, the desktop, is used. A
+            // path without a trailing backslash gets one, so "D:\Video" becomes "D:\Video\".
             if (_FilePath[_FilePath.Length - 1] != '\\')
             {
                 _FilePath += "\\";
@@ -696,10 +698,10 @@ namespace CopyVideo
             {
                 if (_pptFilePath != String.Empty)
                 {
-                    // This retries every 100 ms (_MediumPenWidth) until the file is gone. Each
-                    // failed delete is swallowed, so closing blocks for as long as the file stays
-                    // locked.
-                    while (File.Exists(_pptFilePath))
+                    // This retries every 100 ms (_MediumPenWidth) while PowerPoint may still hold
+                    // the file, for 5 s at most. Each failed delete is swallowed, so a file that
+                    // stays locked is left behind.
+                    for (int tries = 0; tries < 50 && File.Exists(_pptFilePath); tries++)
                     {
                         try
                         {
@@ -954,6 +956,8 @@ namespace CopyVideo
             }
             else
             {
+                DeleteDC(hMemDC);
+                ReleaseDC(GetDesktopWindow(), hScrDc);
                 this.Log().Error("CopyBackGroundImage 抓取背景图片失败！");
             }
             // The result is null when the GDI bitmap cannot be created.
@@ -1379,6 +1383,7 @@ namespace CopyVideo
             waitForm.parentHandle = this.Handle;
             waitForm.TopMost = true;
             waitForm.ShowDialog();
+            waitForm.Dispose();
         }
 
         private void MinimizeButton_Click(object sender, EventArgs e)

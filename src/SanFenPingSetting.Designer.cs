@@ -1311,7 +1311,7 @@ namespace CopyVideo
             // 
             // openOfficeDialog
             // 
-            this.openOfficeDialog.DefaultExt = "*.ppt";
+            this.openOfficeDialog.DefaultExt = "ppt";
             this.openOfficeDialog.RestoreDirectory = true;
             // 
             // WaterMarkPanel

@@ -99,6 +99,10 @@ namespace CopyVideo
             // example, D:\lessons\a.pptx becomes <exe folder>\a.pptx, and the recorder gets that
             // copy.
             officeFileName = officeFileName + "\\" + Path.GetFileName(OfficeFileName.Text);
+            // A deck that already lies in that folder is copied under a new name, so that neither
+            // the delete below nor the recorder's clean-up takes the deck itself.
+            if (NeedsDeck && string.Equals(Path.GetDirectoryName(Path.GetFullPath(OfficeFileName.Text)), Path.GetDirectoryName(Application.ExecutablePath), StringComparison.OrdinalIgnoreCase))
+                officeFileName = Path.ChangeExtension(officeFileName, Guid.NewGuid() + Path.GetExtension(officeFileName));
             try
             {
                 // File.Copy without the overwrite flag throws when the target exists, so an
@@ -107,6 +111,9 @@ namespace CopyVideo
                     File.Delete(officeFileName);
                 if (NeedsDeck)
                     File.Copy(OfficeFileName.Text, officeFileName);
+                // The copy keeps a read-only deck's attribute, which would stop its deletion.
+                if (NeedsDeck)
+                    File.SetAttributes(officeFileName, FileAttributes.Normal);
             }
             catch (Exception ex)
             {
@@ -214,16 +221,16 @@ namespace CopyVideo
 
         private void PathSelectButton_Click(object sender, EventArgs e)
         {
-            this.folderBrowserDialog.ShowDialog();
-            this.FilePath.Text = folderBrowserDialog.SelectedPath;
+            if (this.folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                this.FilePath.Text = folderBrowserDialog.SelectedPath;
         }
 
         private void OfficeFileSelectButton_Click(object sender, EventArgs e)
         {
             openOfficeDialog.Multiselect = false;
             openOfficeDialog.Filter = @"PPT|*.pptx;*.ppt";
-            openOfficeDialog.ShowDialog();
-            OfficeFileName.Text = openOfficeDialog.FileName;
+            if (openOfficeDialog.ShowDialog() == DialogResult.OK)
+                OfficeFileName.Text = openOfficeDialog.FileName;
         }
 
         #region 摄像头
@@ -403,12 +410,11 @@ namespace CopyVideo
                         Mic.Cleanup();
                         Mic.SampleAggregator.MaximumCalculated -= SampleAggregator_MaximumCalculated;
                     }
-                    // The combo position is passed as the device number. This relies on
-                    // GetAudioDevice adding one item for each DirectShow device, in order.
-                    Mic = new AudioRecorder(_microphoneIndex);
+                    // The recorder takes the microphone's wave-in number, not its combo position.
+                    Mic = new AudioRecorder(ScreenSetting.WaveInNumber(AudioDeviceList, _microphoneIndex));
                     Mic.MicrophoneLevel = 99;
                     Mic.SampleAggregator.MaximumCalculated += SampleAggregator_MaximumCalculated;
-                    Mic.BeginMonitoring(_microphoneIndex);
+                    Mic.BeginMonitoring(ScreenSetting.WaveInNumber(AudioDeviceList, _microphoneIndex));
                     _prevDVNumber = _microphoneIndex;
                 }
                 else
@@ -1070,7 +1076,7 @@ namespace CopyVideo
             }
             if (this.RecordAudioCheckBox.Checked)
             {
-                int microphoneIndex = this.AudioDeviceList.SelectedIndex;
+                int microphoneIndex = ScreenSetting.WaveInNumber(AudioDeviceList, this.AudioDeviceList.SelectedIndex);
                 // The system-sound entry is not probed as a microphone.
                 if (this.AudioDeviceList.Text != "录制系统声音")
                 {
@@ -1081,9 +1087,11 @@ namespace CopyVideo
                     }
                     try
                     {
-                        new AudioRecorder(microphoneIndex);
-                        Mic.BeginMonitoring(microphoneIndex);
-                        Mic.Cleanup();
+                        // A recorder of its own proves that the device opens; the level meter's
+                        // recorder runs on.
+                        AudioRecorder probe = new AudioRecorder(microphoneIndex);
+                        probe.BeginMonitoring(microphoneIndex);
+                        probe.Cleanup();
                     }
                     catch (Exception ex)
                     {
@@ -1294,8 +1302,8 @@ namespace CopyVideo
         {
             openOfficeDialog.Multiselect = false;
             openOfficeDialog.Filter = @"PNG|*.png;";
-            openOfficeDialog.ShowDialog();
-            WaterMarkPicPath.Text = openOfficeDialog.FileName;
+            if (openOfficeDialog.ShowDialog() == DialogResult.OK)
+                WaterMarkPicPath.Text = openOfficeDialog.FileName;
         }
 
         /// <summary>
@@ -1337,8 +1345,8 @@ namespace CopyVideo
             ColorDialog colorDialog1 = new ColorDialog();
             colorDialog1.AllowFullOpen = true;
             colorDialog1.ShowHelp = false;
-            colorDialog1.ShowDialog();
-            WaterMarkFontColor.ColorForSelect = colorDialog1.Color;
+            if (colorDialog1.ShowDialog() == DialogResult.OK)
+                WaterMarkFontColor.ColorForSelect = colorDialog1.Color;
         }
     }
 }

@@ -1493,7 +1493,7 @@ namespace CopyVideo
 			this.label29.Size = new System.Drawing.Size(74, 21);
 			this.label29.TabIndex = 7;
 			this.label29.Text = "是否启用";
-			this.openOfficeDialog.DefaultExt = "*.ppt";
+			this.openOfficeDialog.DefaultExt = "ppt";
 			this.openOfficeDialog.RestoreDirectory = true;
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

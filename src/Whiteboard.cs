@@ -134,7 +134,7 @@ namespace CopyVideo
             // Puts back the cursor captured at press if anything changed it during the drag.
             if (this._LockCursor !=null && this._LockCursor.Handle != System.Windows.Forms.Cursor.Current.Handle)
             {
-                this.Cursor = this._LockCursor;
+                this.mInkPicture.Cursor = this._LockCursor;
             }
         }
 
@@ -250,12 +250,9 @@ namespace CopyVideo
         //
         public void Clear(bool IfSaveUndoList=false,bool IfClearUndoList=false)
         {
-            // A snapshot is taken only when there are strokes, so clearing an empty board adds no
-            // undo step.
-            if (IfSaveUndoList && this.mInkPicture.Ink.Strokes.Count>0)
-            {
-                this.SaveUndoList();
-            }
+            // A snapshot of the emptied board is taken only when there were strokes, so clearing
+            // an empty board adds no undo step.
+            IfSaveUndoList = IfSaveUndoList && this.mInkPicture.Ink.Strokes.Count>0;
             if (IfClearUndoList)
             {
                 this._undoDataList.Clear();
@@ -263,6 +260,10 @@ namespace CopyVideo
             foreach(Microsoft.Ink.Stroke st in this.mInkPicture.Ink.Strokes)
             {
                 this.mInkPicture.Ink.DeleteStroke(st);
+            }
+            if (IfSaveUndoList)
+            {
+                this.SaveUndoList();
             }
             this.mInkPicture.Refresh();
         }

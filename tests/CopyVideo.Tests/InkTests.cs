@@ -55,9 +55,17 @@ namespace CopyVideo.Tests
                 Assert.Equal(2, strokes());
                 board.Clear(true, false);
                 Assert.Equal(0, strokes());
+                // A stroke drawn after clearing is undone back to the cleared board, and the next
+                // undo brings back the board from before the clearing.
+                picture.EditingMode = InkOverlayEditingMode.Ink;
+                board.CleanerMode = false;
+                Draw(picture, new Point(10, 200), new Point(200, 200));
+                board.Undo();
+                Assert.Equal(0, strokes());
                 board.Undo();
                 Assert.Equal(2, strokes());
                 // The point eraser cuts a stroke in two.
+                picture.EditingMode = InkOverlayEditingMode.Delete;
                 picture.EraserMode = InkOverlayEraserMode.PointErase;
                 picture.EraserWidth = 200;
                 board.CleanerMode = false;

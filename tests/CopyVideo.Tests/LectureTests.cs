@@ -30,14 +30,14 @@ namespace CopyVideo.Tests
         /// <summary>
         /// Fills in the dialog, opens its recorder and hands it to the steps.
         /// </summary>
-        private IEnumerable<object> OpenRecorder<TSetting, TRecorder>(Func<TRecorder, IEnumerable<object>> steps)
+        private IEnumerable<object> OpenRecorder<TSetting, TRecorder>(Func<TRecorder, IEnumerable<object>> steps, string deck = null)
             where TSetting : SanFenPingSetting where TRecorder : Form
         {
             TSetting setting = Ui.Open<TSetting>();
             yield return (Func<bool>)(() => setting.Visible);
             Ui.Get<SkinTextBox>(setting, "FileName").Text = "lesson";
             Ui.Get<SkinTextBox>(setting, "FilePath").Text = _folder;
-            Ui.Get<SkinTextBox>(setting, "OfficeFileName").Text = _deck;
+            Ui.Get<SkinTextBox>(setting, "OfficeFileName").Text = deck ?? _deck;
             Ui.Post(() => Ui.Click(setting, "NextButton"));
             yield return (Func<bool>)(() => Ui.Open<TRecorder>() != null && Ui.Open<TRecorder>().Visible);
             foreach (object step in steps(Ui.Open<TRecorder>()))
@@ -154,6 +154,38 @@ namespace CopyVideo.Tests
         private static int Brightness(int argb)
         {
             return ((argb >> 16 & 255) + (argb >> 8 & 255) + (argb & 255)) / 3;
+        }
+
+        [Fact]
+        public void NextKeepsADeckBesideTheProgramAndTheMicrophoneMeterRunning()
+        {
+            string beside = Path.Combine(Ui.ExeFolder, "beside.pptx");
+            File.Copy(_deck, beside, true);
+            new Xml(Ui.SettingsFile).SetValue("ErFenPingSettings", "AudioDevice", "Stand-in Microphone");
+            Ui.Run(() => new ErFenPingSetting().ShowDialog(), () => OpenRecorder<ErFenPingSetting, ErFenPingRecorder>(Steps, beside));
+            // The recorder had a copy of its own, which it deleted.
+            Assert.True(File.Exists(beside));
+            Assert.Empty(Directory.GetFiles(Ui.ExeFolder, "beside.*.pptx"));
+            Assert.Empty(Ui.Messages);
+            File.Delete(beside);
+
+            IEnumerable<object> Steps(ErFenPingRecorder recorder)
+            {
+                SanFenPingSetting setting = Ui.Open<ErFenPingSetting>();
+                AnyWarpProgressBar meter = Ui.Get<AnyWarpProgressBar>(setting, "AudioVolume");
+                int level = meter.Value;
+                yield return (Func<bool>)(() => meter.Value != level);
+            }
+        }
+
+        [Fact]
+        public void WithNoFolderSavedTheHotKeysRecordTheLectureOnTheDesktop()
+        {
+            Xml settings = new Xml(Ui.SettingsFile);
+            settings.SetValue("YiFenPingSettings", "FileName", "lesson");
+            settings.SetValue("YiFenPingSettings", "RecordAudio", "FALSE");
+            Assert.Equal(new[] { "lesson.MP4" }, Ui.RecordOnTheDesktop(() => new YiFenPingRecorder(_deck)));
+            Assert.Equal(new[] { "视频文件保存成功！" }, Ui.Messages);
         }
 
         [Fact]
