@@ -80,7 +80,7 @@ namespace Wave
             for (int i = 0; i < count; i++, _position++)
             {
                 double t = (double)_position / SampleRate;
-                double loudness = _device == StandIn.Devices.Microphone ? 0.5 + 0.4 * Math.Sin(2 * Math.PI * 0.5 * t) : 0;
+                double loudness = 0.5 + 0.4 * Math.Sin(2 * Math.PI * 0.5 * t);
                 SampleAggregator.Add((float)(loudness * MicrophoneLevel / 100 * Math.Sin(2 * Math.PI * 440 * t)));
             }
             SampleAggregator.Calculate();
