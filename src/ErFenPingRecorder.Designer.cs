@@ -556,12 +556,12 @@ namespace CopyVideo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "阳光录课宝";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Activated += new System.EventHandler(this.SanFenPingRecorder_Activated);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SanFenPingRecorder_FormClosed);
+            this.Activated += new System.EventHandler(this.ErFenPingRecorder_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ErFenPingRecorder_FormClosed);
             this.Load += new System.EventHandler(this.ErFenPingRecorder_Load);
-            this.SizeChanged += new System.EventHandler(this.SanFenPingRecorder_SizeChanged);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SanFenPingRecorder_MouseMove);
-            this.Resize += new System.EventHandler(this.SanFenPingRecorder_Resize);
+            this.SizeChanged += new System.EventHandler(this.ErFenPingRecorder_SizeChanged);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ErFenPingRecorder_MouseMove);
+            this.Resize += new System.EventHandler(this.ErFenPingRecorder_Resize);
             this.RecordPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.axFramerControl1)).EndInit();
             this.TopPanel.ResumeLayout(false);

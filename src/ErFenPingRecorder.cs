@@ -119,7 +119,7 @@ namespace CopyVideo
         [DllImport("user32.dll")]
         public static extern IntPtr ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
-        protected virtual void SanFenPingRecorder_Resize(object sender, EventArgs e)
+        protected virtual void ErFenPingRecorder_Resize(object sender, EventArgs e)
         {
             Width = Screen.PrimaryScreen.Bounds.Width;
             Height = Screen.PrimaryScreen.Bounds.Height;
@@ -679,7 +679,7 @@ namespace CopyVideo
             StartSub();
         }
 
-        private void SanFenPingRecorder_FormClosed(object sender, FormClosedEventArgs e)
+        private void ErFenPingRecorder_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (_whiteboard != null)
             {
@@ -910,7 +910,7 @@ namespace CopyVideo
             }
         }
 
-        private void SanFenPingRecorder_Activated(object sender, EventArgs e)
+        private void ErFenPingRecorder_Activated(object sender, EventArgs e)
         {
             if (_IsCustomCursor)
             {
@@ -1364,7 +1364,7 @@ namespace CopyVideo
         }
 
 
-        private void SanFenPingRecorder_MouseMove(object sender, MouseEventArgs e)
+        private void ErFenPingRecorder_MouseMove(object sender, MouseEventArgs e)
         {
             if (_WaitImage != null)
             {
@@ -1422,7 +1422,7 @@ namespace CopyVideo
             MinimizeButton.Image = Resources.阳光录课宝_首页_02;
         }
 
-        private void SanFenPingRecorder_SizeChanged(object sender, EventArgs e)
+        private void ErFenPingRecorder_SizeChanged(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Maximized)
             {
@@ -1465,7 +1465,7 @@ namespace CopyVideo
         {
             // Any PowerPoint left running is cleared before the document is opened.
             RealsePPT();
-            SanFenPingRecorder_Resize(null, null);
+            ErFenPingRecorder_Resize(null, null);
             ShowDoc();
             outLineListView.ItemSelected += outLineListView_ItemSelected;
             UpdateButtonStatus(RecordingStatus.Stoped);

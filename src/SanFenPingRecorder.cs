@@ -30,9 +30,9 @@ namespace CopyVideo
         /// <summary>
         /// The camera takes the top of the outline's column, at 4:3.
         /// </summary>
-        protected override void SanFenPingRecorder_Resize(object sender, EventArgs e)
+        protected override void ErFenPingRecorder_Resize(object sender, EventArgs e)
         {
-            base.SanFenPingRecorder_Resize(sender, e);
+            base.ErFenPingRecorder_Resize(sender, e);
             _cameraPanel.Bounds = new Rectangle(0, 0, outLineListView.Width, outLineListView.Width * 3 / 4);
             outLineListView.Top = _cameraPanel.Bottom + 4;
             outLineListView.Height = RecordPanel.Height - outLineListView.Top;

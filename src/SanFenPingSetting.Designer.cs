@@ -1721,8 +1721,8 @@ namespace CopyVideo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "阳光录课宝";
             this.TopMost = true;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ScreenSetting_FormClosed);
-            this.Load += new System.EventHandler(this.ScreenSetting_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SanFenPingSetting_FormClosed);
+            this.Load += new System.EventHandler(this.SanFenPingSetting_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.SanFenPingSetting_Paint);
             this.PageButtonPanel.ResumeLayout(false);
             this.RecordSetPanel.ResumeLayout(false);

@@ -152,10 +152,10 @@ namespace CopyVideo
         /// ReadRecordSettings puts stored values into them. The watermark tab can only be set after
         /// _WaterMarkTabStatus has been read.
         /// </summary>
-        private void ScreenSetting_Load(object sender, EventArgs e)
+        private void SanFenPingSetting_Load(object sender, EventArgs e)
         {
             GetDevices();
-            // Subscribed once here and removed in ScreenSetting_FormClosed.
+            // Subscribed once here and removed in SanFenPingSetting_FormClosed.
             _hotKey.HotKeyPressed += hotKey1_HotKeyPressed;
             SetKeyItems(StartKeyComboBox.Items);
             SetKeyItems(PauseKeyComboBox.Items);
@@ -685,7 +685,7 @@ namespace CopyVideo
         /// Releases everything this form opened: the hotkeys and their handler, the microphone
         /// monitor, the recorder form and the preview capture.
         /// </summary>
-        private void ScreenSetting_FormClosed(object sender, FormClosedEventArgs e)
+        private void SanFenPingSetting_FormClosed(object sender, FormClosedEventArgs e)
         {
             _hotKey.RemoveAllKeys();
             _hotKey.HotKeyPressed -= hotKey1_HotKeyPressed;

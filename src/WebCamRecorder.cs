@@ -127,7 +127,7 @@ namespace CopyVideo
         /// Forces the form to the primary screen size and stacks the top panel, preview and bottom
         /// panel. Load calls it directly so the layout is right before any resize.
         /// </summary>
-        private void SanFenPingRecorder_Resize(object sender, EventArgs e)
+        private void WebCamRecorder_Resize(object sender, EventArgs e)
         {
             Width = Screen.PrimaryScreen.Bounds.Width;
             Height = Screen.PrimaryScreen.Bounds.Height;
@@ -591,7 +591,7 @@ namespace CopyVideo
         private void WebCamRecorder_Load(object sender, EventArgs e)
         {
             SetWebCamPreview();
-            SanFenPingRecorder_Resize(null, null);
+            WebCamRecorder_Resize(null, null);
             UpdateButtonStatus(RecordingStatus.Stoped);
         }
 
@@ -612,7 +612,7 @@ namespace CopyVideo
             }
         }
 
-        private void SanFenPingRecorder_FormClosed(object sender, FormClosedEventArgs e)
+        private void WebCamRecorder_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Segments are joined and the encoder is ended before the preview device is released.
             StopSub();
@@ -930,9 +930,9 @@ namespace CopyVideo
             TopMost = true;
             WindowState = FormWindowState.Maximized;
             Activated += WebCamRecorder_Activated;
-            FormClosed += SanFenPingRecorder_FormClosed;
+            FormClosed += WebCamRecorder_FormClosed;
             Load += WebCamRecorder_Load;
-            Resize += SanFenPingRecorder_Resize;
+            Resize += WebCamRecorder_Resize;
             ((ISupportInitialize)LogPictureBox).EndInit();
             TopPanel.ResumeLayout(false);
             BottomPanel.ResumeLayout(false);

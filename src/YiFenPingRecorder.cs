@@ -15,9 +15,9 @@ namespace CopyVideo
 
         protected override string DefaultSection { get { return "YiFenPingSettings"; } }
 
-        protected override void SanFenPingRecorder_Resize(object sender, EventArgs e)
+        protected override void ErFenPingRecorder_Resize(object sender, EventArgs e)
         {
-            base.SanFenPingRecorder_Resize(sender, e);
+            base.ErFenPingRecorder_Resize(sender, e);
             outLineListView.Visible = false;
             axFramerControl1.Bounds = new Rectangle(0, 0, RecordPanel.Width, RecordPanel.Height);
         }
