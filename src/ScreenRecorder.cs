@@ -36,8 +36,8 @@ namespace CopyVideo
         /// </summary>
         private bool _SortCutLock;
         private bool _IsFullScreen = true;
-        private int _RegionWidth = 0x400;
-        private int _RegionHeight = 0x300;
+        private int _RegionWidth = 1024;
+        private int _RegionHeight = 768;
         private Bitmap mBmpBGImg;
         private IContainer components;
         private NotifyIcon notifyIcon1;
@@ -94,26 +94,26 @@ namespace CopyVideo
             FFMpegArg arg = new FFMpegArg
             {
                 OutputFilePath = fullFilePath,
-                OutPutVideoFormat = this._RecordSettings.GetValue("RecordSettings", "VideoFormat", "MP4")
+                OutPutVideoFormat = this._RecordSettings.GetValue(DefaultSection, "VideoFormat", "MP4")
             };
-            string s = this._RecordSettings.GetValue("RecordSettings", "RecordAudio", "TRUE");
+            string recordAudio = this._RecordSettings.GetValue(DefaultSection, "RecordAudio", "TRUE");
             // Exact, case-sensitive match: only "TRUE" enables audio.
-            arg.RecordAudio = "TRUE" == s;
-            string str2 = this._RecordSettings.GetValue("RecordSettings", "AudioDevice", string.Empty);
+            arg.RecordAudio = "TRUE" == recordAudio;
+            string audioDevice = this._RecordSettings.GetValue(DefaultSection, "AudioDevice", string.Empty);
             // The system-sound choice maps to the "virtual-audio-capturer" DirectShow device name.
             // Any other value is passed through as a device name.
-            if ("录制系统声音" == str2)
+            if (ConstValue.ConstRecordSystemSound == audioDevice)
             {
-                arg.AudioDevice = "virtual-audio-capturer";
+                arg.AudioDevice = ConstValue.VirtulAudioDeviceName;
             }
             else
             {
-                arg.AudioDevice = str2;
+                arg.AudioDevice = audioDevice;
             }
             arg.RecordRect = new RecordRectangle(rect.X, rect.Y, rect.Width, rect.Height);
             arg.ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
             arg.ScreenHeight = Screen.PrimaryScreen.Bounds.Height;
-            arg.VideoQuality = this._RecordSettings.GetValue("RecordSettings", "VideoQuality", "超清");
+            arg.VideoQuality = this._RecordSettings.GetValue(DefaultSection, "VideoQuality", "超清");
             // Full-screen mode ignores the passed rectangle and records the whole primary screen
             // from the origin.
             if (this._mCaptureWindow.IsFullScreen())
@@ -198,8 +198,7 @@ namespace CopyVideo
         private void InitialToolTips()
         {
             this._toolTip = new ToolTip();
-            // 0x1388 is 5000 ms before the tip hides.
-            this._toolTip.AutoPopDelay = 0x1388;
+            this._toolTip.AutoPopDelay = 5000;
             this._toolTip.InitialDelay = 500;
             this._toolTip.ReshowDelay = 500;
             this._toolTip.ShowAlways = true;
@@ -466,7 +465,7 @@ namespace CopyVideo
                 }
                 this._idList.Clear();
                 System.IO.File.Delete(this._FilePath + listFileName);
-                this.Log<ScreenRecorder>().Info("dlete file :{0}", new object[] { this._FilePath + listFileName });
+                this.Log<ScreenRecorder>().Info("dlete file :{0}", this._FilePath + listFileName);
             }
             // After a paused stop, PauseSub has already cleared _mIsRecording, so the encoder is
             // not ended a second time here.
@@ -610,7 +609,7 @@ namespace CopyVideo
 
         private void ThreadCloseFuntion(string message)
         {
-            this.Log<ScreenRecorder>().Error("录制失败： " + message, new object[0]);
+            this.Log<ScreenRecorder>().Error("录制失败： " + message);
             // Only the first failure stops and closes the form. Later messages from the same run
             // are only logged.
             if (this._RecordFailed)
@@ -656,20 +655,19 @@ namespace CopyVideo
         public void CopyDesktopImage()
         {
             Thread.Sleep(500);
-            IntPtr desktopWindow = GetDC(GetDesktopWindow());
-            IntPtr hdc = CreateCompatibleDC(desktopWindow);
+            IntPtr desktopDC = GetDC(GetDesktopWindow());
+            IntPtr hdc = CreateCompatibleDC(desktopDC);
             // Indices 0 and 1 are SM_CXSCREEN and SM_CYSCREEN, the primary screen size in pixels.
             int nWidth = GetSystemMetrics(0);
             int nHeight = GetSystemMetrics(1);
-            IntPtr hgdiobjBmp = CreateCompatibleBitmap(desktopWindow, nWidth, nHeight);
+            IntPtr hgdiobjBmp = CreateCompatibleBitmap(desktopDC, nWidth, nHeight);
             if (hgdiobjBmp != IntPtr.Zero)
             {
-                IntPtr ptr4 = SelectObject(hdc, hgdiobjBmp);
-                // 0xcc0020 is SRCCOPY, a plain pixel copy.
-                BitBlt(hdc, 0, 0, nWidth, nHeight, desktopWindow, 0, 0, 0xcc0020);
-                SelectObject(hdc, ptr4);
+                IntPtr oldBitmap = SelectObject(hdc, hgdiobjBmp);
+                BitBlt(hdc, 0, 0, nWidth, nHeight, desktopDC, 0, 0, (int)CopyPixelOperation.SourceCopy);
+                SelectObject(hdc, oldBitmap);
                 DeleteDC(hdc);
-                ReleaseDC(GetDesktopWindow(), desktopWindow);
+                ReleaseDC(GetDesktopWindow(), desktopDC);
                 if (this.mBmpBGImg != null)
                 {
                     this.mBmpBGImg.Dispose();
@@ -682,8 +680,8 @@ namespace CopyVideo
             else
             {
                 DeleteDC(hdc);
-                ReleaseDC(GetDesktopWindow(), desktopWindow);
-                this.Log<ScreenRecorder>().Error("等待画面抓取背景图片失败！", new object[0]);
+                ReleaseDC(GetDesktopWindow(), desktopDC);
+                this.Log<ScreenRecorder>().Error("等待画面抓取背景图片失败！");
             }
         }
 
@@ -710,15 +708,15 @@ namespace CopyVideo
 
         private void StartSub()
         {
-            this._FileName = this._RecordSettings.GetValue("RecordSettings", "FileName", string.Empty);
-            this._FilePath = this._RecordSettings.GetValue("RecordSettings", "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            this._FileName = this._RecordSettings.GetValue(DefaultSection, "FileName", string.Empty);
+            this._FilePath = this._RecordSettings.GetValue(DefaultSection, "FilePath", Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             // With no folder saved yet, the settings dialog's default, the desktop, is used. A
             // trailing backslash is added when it is missing.
             if (this._FilePath[this._FilePath.Length - 1] != '\\')
             {
                 this._FilePath = this._FilePath + @"\";
             }
-            this._FileExt = this._RecordSettings.GetValue("RecordSettings", "VideoFormat", "MP4");
+            this._FileExt = this._RecordSettings.GetValue(DefaultSection, "VideoFormat", "MP4");
             this._FullFilePath = this._FilePath + @"\" + this._FileName + "." + this._FileExt;
             // Paths are refreshed even when already recording, and PauseSub and StopSub use them.
             if (this._mIsRecording)
@@ -746,12 +744,12 @@ namespace CopyVideo
             else
             {
                 this._hasDog = true;
-                if (this._RecordSettings.GetValue("RecordSettings", "EnableWaterMark", "true") == "true")
+                if (this._RecordSettings.GetValue(DefaultSection, "EnableWaterMark", "true") == "true")
                 {
-                    string waterMarkPicPath = this._RecordSettings.GetValue("RecordSettings", "WaterMarkPicPath", string.Empty);
+                    string waterMarkPicPath = this._RecordSettings.GetValue(DefaultSection, "WaterMarkPicPath", string.Empty);
                     // "1" selects an image watermark; any other value renders the configured text
                     // into an image.
-                    if (this._RecordSettings.GetValue("RecordSettings", "WaterMarkStatus", "1") == "1")
+                    if (this._RecordSettings.GetValue(DefaultSection, "WaterMarkStatus", "1") == "1")
                     {
                         this._tempWaterMarkPath = CopyVideoCommon.CopyWaterMark(waterMarkPicPath, this._hasDog);
                     }
@@ -759,11 +757,11 @@ namespace CopyVideo
                     {
                         // The colour is stored as a signed 32-bit ARGB integer, so opaque colours
                         // are negative. A non-numeric value throws here.
-                        Color color = Color.FromArgb(int.Parse(this._RecordSettings.GetValue("RecordSettings", "WaterMarkFontColor", "-4144960")));
-                        string s = this._RecordSettings.GetValue("RecordSettings", "WaterMarkFontName", "");
-                        string fontSize = this._RecordSettings.GetValue("RecordSettings", "WaterMarkFontSize", "六号");
-                        string stringMark = this._RecordSettings.GetValue("RecordSettings", "WaterMarkString", "阳光录课宝");
-                        this._tempWaterMarkPath = CopyVideoCommon.GenerateStringWaterMark(stringMark, s, fontSize, color);
+                        Color color = Color.FromArgb(int.Parse(this._RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", Color.Silver.ToArgb().ToString())));
+                        string fontName = this._RecordSettings.GetValue(DefaultSection, "WaterMarkFontName", "");
+                        string fontSize = this._RecordSettings.GetValue(DefaultSection, "WaterMarkFontSize", "六号");
+                        string stringMark = this._RecordSettings.GetValue(DefaultSection, "WaterMarkString", "阳光录课宝");
+                        this._tempWaterMarkPath = CopyVideoCommon.GenerateStringWaterMark(stringMark, fontName, fontSize, color);
                     }
                 }
                 else
@@ -792,8 +790,8 @@ namespace CopyVideo
                 arg.WaterMarkFilePath = this._tempWaterMarkPath;
                 if (this._hasDog)
                 {
-                    arg.RecordWaterMark = this._RecordSettings.GetValue("RecordSettings", "EnableWaterMark", "true") == "true";
-                    WaterMarkLocation location = (WaterMarkLocation)int.Parse(this._RecordSettings.GetValue("RecordSettings", "WaterMarkLocation", ((int)WaterMarkLocation.RightBottom).ToString()));
+                    arg.RecordWaterMark = this._RecordSettings.GetValue(DefaultSection, "EnableWaterMark", "true") == "true";
+                    WaterMarkLocation location = (WaterMarkLocation)int.Parse(this._RecordSettings.GetValue(DefaultSection, "WaterMarkLocation", ((int)WaterMarkLocation.RightBottom).ToString()));
                     arg.WaterMarkLoc = location;
                 }
                 else
@@ -801,8 +799,7 @@ namespace CopyVideo
                     arg.RecordWaterMark = true;
                     arg.WaterMarkLoc = WaterMarkLocation.RightBottom;
                 }
-                string fFMpegCommander = this._mEncoder.GetFFMpegCommander(arg);
-                this._mEncoder.RunProcess(fFMpegCommander);
+                this._mEncoder.RunProcess(this._mEncoder.GetFFMpegCommander(arg));
                 // The flag is set only after the encoder process is launched. The form then hides
                 // to the tray icon.
                 this._mIsRecording = true;
@@ -849,22 +846,22 @@ namespace CopyVideo
             {
                 this._mCaptureWindow = new CaptureWindow();
             }
-            string s = this._RecordSettings.GetValue("RecordSettings", "FullScreen", "TRUE");
-            this._IsFullScreen = s == "TRUE";
+            string fullScreen = this._RecordSettings.GetValue(DefaultSection, "FullScreen", "TRUE");
+            this._IsFullScreen = fullScreen == "TRUE";
             this._mCaptureWindow.TopMost = true;
             // Region mode reads the size each time the form is shown, defaulting to 1024 × 768. A
             // non-numeric value throws.
             if (!this._IsFullScreen)
             {
-                this._RegionWidth = int.Parse(this._RecordSettings.GetValue("RecordSettings", "RegionWidth", "1024"));
-                this._RegionHeight = int.Parse(this._RecordSettings.GetValue("RecordSettings", "RegionHeight", "768"));
+                this._RegionWidth = int.Parse(this._RecordSettings.GetValue(DefaultSection, "RegionWidth", "1024"));
+                this._RegionHeight = int.Parse(this._RecordSettings.GetValue(DefaultSection, "RegionHeight", "768"));
                 this._mCaptureWindow.RegionScreen(this._RegionWidth, this._RegionHeight);
             }
             else
             {
                 this._mCaptureWindow.FullScreen();
             }
-            if (this._RecordSettings.GetValue("RecordSettings", "RecordWebCam", "TRUE") == "TRUE")
+            if (this._RecordSettings.GetValue(DefaultSection, "RecordWebCam", "TRUE") == "TRUE")
             {
                 this.SetCaptureWindowFilters();
             }
@@ -873,13 +870,13 @@ namespace CopyVideo
 
         private void SetCaptureWindowFilters()
         {
-            string deviceIndex = this._RecordSettings.GetValue("RecordSettings", "WebCamDeviceIndex", string.Empty);
-            int result = 0;
+            string deviceIndex = this._RecordSettings.GetValue(DefaultSection, "WebCamDeviceIndex", string.Empty);
+            int index = 0;
             // The stored index selects from VideoInputDevices. A non-numeric value only shows an
             // error, and the webcam is left unset.
-            if (int.TryParse(deviceIndex, out result))
+            if (int.TryParse(deviceIndex, out index))
             {
-                this._mCaptureWindow.SetCurentFilters(this._mFilters.VideoInputDevices[result], null);
+                this._mCaptureWindow.SetCurentFilters(this._mFilters.VideoInputDevices[index], null);
             }
             else
             {
