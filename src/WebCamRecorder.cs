@@ -285,8 +285,7 @@ namespace CopyVideo
                     arg.WaterMarkLoc = WaterMarkLocation.RightBottom;
                 }
 
-                var str = _mEncoder.GetFFMpegCommander(arg);
-                _mEncoder.RunProcess(str);
+                _mEncoder.RunProcess(_mEncoder.GetFFMpegCommander(arg));
                 // Set only after the process is launched. Until then, Stop and the hotkeys see the
                 // recorder as not recording.
                 _mIsRecording = true;
@@ -303,21 +302,21 @@ namespace CopyVideo
             // EnableWaterMark, by contrast, is compared with lowercase "true".
             ffmpegArg.RecordAudio = recordAudio == "TRUE";
             var audioDevice = _RecordSettings.GetValue(DefaultSection, "AudioDevice", string.Empty);
-            if ("录制系统声音" == audioDevice)
+            if (ConstValue.ConstRecordSystemSound == audioDevice)
             {
                 // The system-sound option is recorded through this capture device name rather than
                 // a named microphone.
-                ffmpegArg.AudioDevice = "virtual-audio-capturer";
+                ffmpegArg.AudioDevice = ConstValue.VirtulAudioDeviceName;
             }
             else
             {
                 ffmpegArg.AudioDevice = audioDevice;
             }
 
-            recordAudio = _RecordSettings.GetValue(DefaultSection, "RecordWebCam", "false");
-            // Reuses the recordAudio variable. The default "false" never equals "TRUE", so the
-            // webcam overlay stays off unless it is set explicitly.
-            ffmpegArg.RecordWebCam = recordAudio == "TRUE";
+            var recordWebCam = _RecordSettings.GetValue(DefaultSection, "RecordWebCam", "false");
+            // The default "false" never equals "TRUE", so the webcam overlay stays off unless it
+            // is set explicitly.
+            ffmpegArg.RecordWebCam = recordWebCam == "TRUE";
             ffmpegArg.WebCamDevice = _RecordSettings.GetValue(DefaultSection, "WebCamDevice", string.Empty);
             ffmpegArg.RecordRect = new RecordRectangle(rect.X, rect.Y, rect.Width, rect.Height);
             ffmpegArg.ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
@@ -421,16 +420,15 @@ namespace CopyVideo
                 // _mIsRecording false, so EndProcess below is skipped. _mIsPausing becomes true,
                 // so the success message still shows.
                 PauseSub();
-                var uniqueId = Guid.NewGuid();
-                string fileName = uniqueId.ToString();
-                var str = File.CreateText(_FilePath + fileName);
+                string fileName = Guid.NewGuid().ToString();
+                var writer = File.CreateText(_FilePath + fileName);
                 foreach (string id in _idList)
                 {
                     // Writes one "file '<path>'" line per segment for the concat input.
                     // Backslashes are doubled, so D:\V\ is written as D:\\V\\.
-                    str.WriteLine("file '" + _FilePath.Replace(@"\", @"\\") + id + "'");
+                    writer.WriteLine("file '" + _FilePath.Replace(@"\", @"\\") + id + "'");
                 }
-                str.Close();
+                writer.Close();
                 // The join runs before the segment and list files are deleted below. The target is
                 // the same path as _FullFilePath.
                 _mEncoder.RunProcessWait(_mEncoder.GetConCatConmand(_FilePath + fileName, _FilePath + _FileName + "." + _FileExt));
@@ -597,13 +595,13 @@ namespace CopyVideo
 
         private void SetWebCamPreview()
         {
-            var index = _RecordSettings.GetValue(DefaultSection, "WebCamDeviceIndex", string.Empty);
-            var result = 0;
-            if (int.TryParse(index, out result))
+            var deviceIndex = _RecordSettings.GetValue(DefaultSection, "WebCamDeviceIndex", string.Empty);
+            var index = 0;
+            if (int.TryParse(deviceIndex, out index))
             {
                 // A non-numeric index shows the error and leaves _capture null, which the close
                 // handler checks for.
-                _capture = new Capture(_mFilters.VideoInputDevices[result], null);
+                _capture = new Capture(_mFilters.VideoInputDevices[index], null);
                 _capture.PreviewWindow = PreviewPanel;
             }
             else
@@ -631,30 +629,30 @@ namespace CopyVideo
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == (int)0x0112)
+            if (m.Msg == 0x0112)
             {
                 switch ((int)m.WParam)
                 {
-                    case (int)0xF063://关闭，双击关闭
-                    case (int)0xF093:
+                    case 0xF063://关闭，双击关闭
+                    case 0xF093:
                         // Zeroing WParam, instead of skipping base.WndProc, passes the message on
                         // without its original command. This keeps the window fixed full screen.
                         m.WParam = IntPtr.Zero;
                         break;
-                    case (int)0xF010://移动
-                    case (int)0xF012:
+                    case 0xF010://移动
+                    case 0xF012:
                         m.WParam = IntPtr.Zero;
                         break;
-                    case (int)0xF122://双击还原
+                    case 0xF122://双击还原
                         m.WParam = IntPtr.Zero;
                         break;
-                    case (int)0xF020://最小化窗口
+                    case 0xF020://最小化窗口
                         m.WParam = IntPtr.Zero;
                         break;
-                    case (int)0xF030://最大化窗口
+                    case 0xF030://最大化窗口
                         m.WParam = IntPtr.Zero;
                         break;
-                    case (int)0xF120://还原窗口
+                    case 0xF120://还原窗口
                         m.WParam = IntPtr.Zero;
                         break;
                     default:
