@@ -75,7 +75,7 @@ namespace CopyVideo
         private Boolean _PenPanelSeleted = true;
         private Boolean _IsCustomCursor = false;
         private Cursor _PreviousCursor = null;
-        private Int32 _CurrentPenWidhtHeight = 50;
+        private Int32 _CurrentPenWidhtHeight = _SmallPenWidth;
         private Bitmap _CurrentPenImage = null;
         private Color _CurrentColor = Color.Empty;
 
@@ -126,9 +126,8 @@ namespace CopyVideo
             TopPanel.Left = 0;
             TopPanel.Top = 0;
             TopPanel.Width = Width;
-            // _SmallPenWidth (50) also serves as the top bar height. SwitchWhiteBoard offsets the
-            // overlay by the same constant, so the two must stay equal.
-            TopPanel.Height = _SmallPenWidth;
+            // SwitchWhiteBoard offsets the overlay by this top bar height.
+            TopPanel.Height = 50;
 
             RecordPanel.Width = Width;
             // RecordPanel fills the height between the top bar and the bottom panel, for example
@@ -345,7 +344,7 @@ namespace CopyVideo
                     {
                         // The colour is stored as a signed ARGB integer string, and the default is
                         // Silver's value.
-                        Color waterMarkFontColor = Color.FromArgb(Int32.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", ((Int32)Color.Silver.ToArgb()).ToString())));
+                        Color waterMarkFontColor = Color.FromArgb(Int32.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", Color.Silver.ToArgb().ToString())));
                         String waterMarkFontName = _RecordSettings.GetValue(DefaultSection, "WaterMarkFontName", "");
                         String waterMarkFontSize = _RecordSettings.GetValue(DefaultSection, "WaterMarkFontSize", "六号");
                         String waterMarkString = _RecordSettings.GetValue(DefaultSection, "WaterMarkString", "阳光录课宝");
@@ -428,9 +427,9 @@ namespace CopyVideo
             String audioDevice = _RecordSettings.GetValue(DefaultSection, "AudioDevice", String.Empty);
             // The system-sound option maps to the "virtual-audio-capturer" device. Any other value
             // is passed through as a device name.
-            if ("录制系统声音" == audioDevice)
+            if (ConstValue.ConstRecordSystemSound == audioDevice)
             {
-                arg.AudioDevice = "virtual-audio-capturer";
+                arg.AudioDevice = ConstValue.VirtulAudioDeviceName;
             }
             else
             {
@@ -502,12 +501,12 @@ namespace CopyVideo
                 //拼接暂停的视频片段
                 String catfile = _FilePath + Guid.NewGuid().ToString();
                 StreamWriter sw = File.CreateText(catfile);
-                foreach (var str in _idList)
+                foreach (var id in _idList)
                 {
                     // Backslashes in the folder are doubled, so "D:\Video\" is written as
                     // "D:\\Video\\". Segment names are GUID strings and add no backslashes or
                     // quotes.
-                    sw.WriteLine("file '" + _FilePath.Replace("\\", "\\\\") + str + "'");
+                    sw.WriteLine("file '" + _FilePath.Replace("\\", "\\\\") + id + "'");
                 }
                 sw.Close();
                 String concatcommand = _mEncoder.GetConCatConmand(catfile, (_FilePath + _FileName + "." + _FileExt));
@@ -516,10 +515,10 @@ namespace CopyVideo
                 // that name is free because PauseSub moved the last segment away.
                 _mEncoder.RunProcessWait(concatcommand);
                 //删除临时文件
-                foreach (var str in _idList)
+                foreach (var id in _idList)
                 {
-                    File.Delete(_FilePath + str);
-                    this.Log().Info("dlete file :{0}", _FilePath + str);
+                    File.Delete(_FilePath + id);
+                    this.Log().Info("dlete file :{0}", _FilePath + id);
                 }
                 _idList.Clear();
                 File.Delete(catfile);
@@ -698,14 +697,14 @@ namespace CopyVideo
             {
                 if (_pptFilePath != String.Empty)
                 {
-                    // This retries every 100 ms (_MediumPenWidth) while PowerPoint may still hold
-                    // the file, for 5 s at most. Each failed delete is swallowed, so a file that
-                    // stays locked is left behind.
+                    // This retries every 100 ms while PowerPoint may still hold the file, for 5 s
+                    // at most. Each failed delete is swallowed, so a file that stays locked is left
+                    // behind.
                     for (int tries = 0; tries < 50 && File.Exists(_pptFilePath); tries++)
                     {
                         try
                         {
-                            System.Threading.Thread.Sleep(_MediumPenWidth);
+                            System.Threading.Thread.Sleep(100);
                             File.Delete(_pptFilePath);
                         }
                         catch (Exception)
@@ -747,13 +746,13 @@ namespace CopyVideo
                 {
                     ps.Kill();
                 }
-                Process[] pptcio = Process.GetProcessesByName("PPTICO");
-                foreach (Process ps in pptcio)
+                Process[] pptico = Process.GetProcessesByName("PPTICO");
+                foreach (Process ps in pptico)
                 {
                     ps.Kill();
                 }
-                Process[] pptcio2 = Process.GetProcessesByName("PPTICO");
-                foreach (Process ps in pptcio2)
+                Process[] pptico2 = Process.GetProcessesByName("PPTICO");
+                foreach (Process ps in pptico2)
                 {
                     ps.Kill();
                 }
@@ -808,11 +807,11 @@ namespace CopyVideo
                 Rectangle DirtyRect = new Rectangle(axFramerControl1.Left, axFramerControl1.Top, axFramerControl1.Width, axFramerControl1.Height);
                 Rectangle rectScreen = RectangleToScreen(DirtyRect);
                 // axFramerControl1 sits inside RecordPanel, so its Left and Top are panel
-                // coordinates, while RectangleToScreen maps form client coordinates. Adding 50,
-                // the top bar height set in Resize, shifts the rectangle down by RecordPanel's own
+                // coordinates, while RectangleToScreen maps form client coordinates. Adding the top
+                // bar's height, 50 as set in Resize, shifts the rectangle down by RecordPanel's own
                 // offset. X needs no shift because RecordPanel.Left is 0. With the form at the
                 // origin, a frame at (268, 0) gives an overlay at (268, 50).
-                rectScreen.Y += _SmallPenWidth;
+                rectScreen.Y += TopPanel.Height;
                 if (_whiteboard == null)
                 {
                     _whiteboard = new Whiteboard();
@@ -984,8 +983,8 @@ namespace CopyVideo
                 _CurrentPenWidhtHeight = _LargePenWidth;
                 if (_whiteboard != null)
                 {
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = 200;
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = 200;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = _LargePenWidth;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = _LargePenWidth;
                     _whiteboard.mInkPicture.DefaultDrawingAttributes.PenTip = PenTip.Rectangle;
 
                     restoreInkMode();
@@ -997,8 +996,8 @@ namespace CopyVideo
                 _CurrentPenWidhtHeight = _MediumPenWidth;
                 if (_whiteboard != null)
                 {
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = 100;
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = 100;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = _MediumPenWidth;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = _MediumPenWidth;
                     _whiteboard.mInkPicture.DefaultDrawingAttributes.PenTip = PenTip.Rectangle;
 
                     restoreInkMode();
@@ -1010,8 +1009,8 @@ namespace CopyVideo
                 _CurrentPenWidhtHeight = _SmallPenWidth;
                 if (_whiteboard != null)
                 {
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = 50;
-                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = 50;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Width = _SmallPenWidth;
+                    _whiteboard.mInkPicture.DefaultDrawingAttributes.Height = _SmallPenWidth;
                     _whiteboard.mInkPicture.DefaultDrawingAttributes.PenTip = PenTip.Rectangle;
 
                     restoreInkMode();
@@ -1368,11 +1367,11 @@ namespace CopyVideo
         {
             if (_WaitImage != null)
             {
-                int a = Screen.PrimaryScreen.Bounds.Width / 2 - _WaitImage.Width / 2;
-                int b = Screen.PrimaryScreen.Bounds.Height / 2 - _WaitImage.Height / 2;
+                int x = Screen.PrimaryScreen.Bounds.Width / 2 - _WaitImage.Width / 2;
+                int y = Screen.PrimaryScreen.Bounds.Height / 2 - _WaitImage.Height / 2;
                 using (Graphics gs = Graphics.FromHwnd(IntPtr.Zero))
                 {
-                    gs.DrawImage(_WaitImage, a, b);
+                    gs.DrawImage(_WaitImage, x, y);
                 }
             }
         }
