@@ -326,9 +326,9 @@ namespace CopyVideo
                     // The system-sound device is still added under a display label. This keeps
                     // each combo position equal to its DirectShow device number. The label text is
                     // what the handler and CheckInput compare against.
-                    if ("virtual-audio-capturer" == device.Name)
+                    if (ConstValue.VirtulAudioDeviceName == device.Name)
                     {
-                        AudioDeviceList.Items.Add("录制系统声音");
+                        AudioDeviceList.Items.Add(ConstValue.ConstRecordSystemSound);
                         continue;
                     }
                     else
@@ -391,7 +391,7 @@ namespace CopyVideo
                 }
                 // System sound has no level meter. Monitoring of the previous microphone stops,
                 // and the index is still stored so selecting it again is a no-op.
-                if (this.AudioDeviceList.Text == "录制系统声音")
+                if (this.AudioDeviceList.Text == ConstValue.ConstRecordSystemSound)
                 {
                     _prevDVNumber = _microphoneIndex;
                     if (this.Mic != null)
@@ -666,7 +666,7 @@ namespace CopyVideo
             // SetWaterMarkTabStatus.
             _WaterMarkTabStatus = int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkStatus", "1"));
             this.WaterMarkPicPath.Text = _RecordSettings.GetValue(DefaultSection, "WaterMarkPicPath", @"WaterMark.png");
-            this.WaterMarkFontColor.ColorForSelect = Color.FromArgb(int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", "-4144960")));
+            this.WaterMarkFontColor.ColorForSelect = Color.FromArgb(int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", Color.Silver.ToArgb().ToString())));
             string fontName = _RecordSettings.GetValue(DefaultSection, "WaterMarkFontName", "");
             // An empty stored font name falls back to the first installed font when any exist.
             if(string.Empty == fontName && this.FontComboBox.Items.Count > 0)
@@ -1078,7 +1078,7 @@ namespace CopyVideo
             {
                 int microphoneIndex = ScreenSetting.WaveInNumber(AudioDeviceList, this.AudioDeviceList.SelectedIndex);
                 // The system-sound entry is not probed as a microphone.
-                if (this.AudioDeviceList.Text != "录制系统声音")
+                if (this.AudioDeviceList.Text != ConstValue.ConstRecordSystemSound)
                 {
                     if (microphoneIndex < 0)
                     {

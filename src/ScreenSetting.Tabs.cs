@@ -146,7 +146,7 @@ namespace CopyVideo
             WaterMarkPicPath.Text = _RecordSettings.GetValue(DefaultSection, "WaterMarkPicPath", "WaterMark.png");
             // The colour is stored as a signed ARGB integer, so it round-trips through
             // Color.ToArgb and Color.FromArgb.
-            WaterMarkFontColor.ColorForSelect = Color.FromArgb(int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", "-4144960")));
+            WaterMarkFontColor.ColorForSelect = Color.FromArgb(int.Parse(_RecordSettings.GetValue(DefaultSection, "WaterMarkFontColor", Color.Silver.ToArgb().ToString())));
             string fontName = _RecordSettings.GetValue(DefaultSection, "WaterMarkFontName", "");
             // An empty saved font name falls back to the first font in the list. A name that is
             // not in the list is still assigned as text.
@@ -628,7 +628,7 @@ namespace CopyVideo
             {
                 SelectedAudioDeviceIndex = WaveInNumber(AudioDeviceList, AudioDeviceList.SelectedIndex);
                 //检查音频设备
-                if (AudioDeviceList.Text != "录制系统声音")
+                if (AudioDeviceList.Text != ConstValue.ConstRecordSystemSound)
                 {
                     if (SelectedAudioDeviceIndex < 0)
                     {

@@ -17,7 +17,7 @@ namespace CopyVideo
         {
             // Items are only appended, so calling this method twice lists every font and size
             // twice.
-            foreach (FontFamily family in CopyVideo.Common.FontHelper.GetSystemFonts())
+            foreach (FontFamily family in FontHelper.GetSystemFonts())
             {
                 this.FontComboBox.Items.Add(family.Name);
             }

@@ -416,12 +416,11 @@ namespace CopyVideo
                 for (int c = 0; c < audioDevices.Count; c++)
                 {
                     DsDevice device = (DsDevice)audioDevices[c];
-                    // The virtual system-sound device is shown under a fixed label.
-                    // AudioDeviceList_SelectedIndexChanged compares against that same literal, so
-                    // the two strings must stay identical.
-                    if ("virtual-audio-capturer" == device.Name)
+                    // The virtual system-sound device is shown under a fixed label, which
+                    // AudioDeviceList_SelectedIndexChanged compares against.
+                    if (ConstValue.VirtulAudioDeviceName == device.Name)
                     {
-                        AudioDeviceList.Items.Add("录制系统声音");
+                        AudioDeviceList.Items.Add(ConstValue.ConstRecordSystemSound);
                         continue;
                     }
                     AudioDeviceList.Items.Add(device.Name);
@@ -476,7 +475,7 @@ namespace CopyVideo
                 // selection always goes through. Picking the same entry again returns early and
                 // keeps the running monitor.
                 if (_prevDVNumber == selectedMic) { return; }
-                else if (AudioDeviceList.Text == "录制系统声音")
+                else if (AudioDeviceList.Text == ConstValue.ConstRecordSystemSound)
                 {
                     // The system-sound entry needs no input monitor, so any running microphone
                     // monitor is stopped.
@@ -531,7 +530,7 @@ namespace CopyVideo
         /// </summary>
         internal static int WaveInNumber(CustomUILib.AnyWarpComboBox audioDevices, int index)
         {
-            int systemSound = audioDevices.Items.IndexOf("录制系统声音");
+            int systemSound = audioDevices.Items.IndexOf(ConstValue.ConstRecordSystemSound);
             return systemSound >= 0 && systemSound < index ? index - 1 : index;
         }
 
