@@ -29,67 +29,66 @@ namespace CopyVideo
                 // This bitmap only supplies a Graphics for measuring the text.
                 using Bitmap bit = new Bitmap(500, 500);
                 using Graphics g = Graphics.FromImage(bit);
-                float fonts = 7.5f;
+                float points = 7.5f;
                 // Maps Chinese font size names to points, e.g. "五号" gives 10.5. Any other name
                 // falls back to 7.5, the same as "六号".
                 switch (FontSize)
                 {
                     case "八号":
-                        fonts = 5.00f;
+                        points = 5.00f;
                         break;
                     case "七号":
-                        fonts = 5.5f;
+                        points = 5.5f;
                         break;
                     case "小六":
-                        fonts = 6.5f;
+                        points = 6.5f;
                         break;
                     case "六号":
-                        fonts = 7.5f;
+                        points = 7.5f;
                         break;
                     case "小五":
-                        fonts = 9f;
+                        points = 9f;
                         break;
                     case "五号":
-                        fonts = 10.5f;
+                        points = 10.5f;
                         break;
                     case "小四":
-                        fonts = 12f;
+                        points = 12f;
                         break;
                     case "四号":
-                        fonts = 14f;
+                        points = 14f;
                         break;
                     case "小三":
-                        fonts = 15f;
+                        points = 15f;
                         break;
                     case "三号":
-                        fonts = 16f;
+                        points = 16f;
                         break;
                     case "小二":
-                        fonts = 18f;
+                        points = 18f;
                         break;
                     case "二号":
-                        fonts = 22f;
+                        points = 22f;
                         break;
                     case "小一":
-                        fonts = 24f;
+                        points = 24f;
                         break;
                     case "一号":
-                        fonts = 26f;
+                        points = 26f;
                         break;
                     case "小初":
-                        fonts = 36f;
+                        points = 36f;
                         break;
                     case "初号":
-                        fonts = 42f;
+                        points = 42f;
                         break;
                     default:
-                        fonts = 7.5f;
+                        points = 7.5f;
                         break;
                 }
-                using Font fontSize = new Font(FontFamilyName, fonts, GraphicsUnit.Point);
+                using Font font = new Font(FontFamilyName, points, GraphicsUnit.Point);
 
-                SizeF size; size = new SizeF();
-                size = g.MeasureString(WaterMarkString, fontSize);
+                SizeF size = g.MeasureString(WaterMarkString, font);
                 // Rounded up so the text fits, e.g. a measured 120.3 by 18.6 gives a 121 by 19
                 // bitmap.
                 int width = (int)Math.Ceiling(size.Width);
@@ -108,7 +107,7 @@ namespace CopyVideo
 
                 // Cleared to transparent so only the text is opaque in the saved PNG.
                 gShadeText.Clear(Color.Transparent);
-                gShadeText.DrawString(WaterMarkString, fontSize, OverLayBrush, 0, 0);
+                gShadeText.DrawString(WaterMarkString, font, OverLayBrush, 0, 0);
                 Shadebit.Save(tempFile, ImageFormat.Png);
             }
             catch (Exception ex)

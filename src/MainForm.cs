@@ -192,13 +192,13 @@ namespace CopyVideo {
         }
 
         private void HelpButton_Click(object sender, EventArgs e) {
-            var xccd = new CustomMenu();
-            xccd.Size = new Size(70, 99);
+            var menu = new CustomMenu();
+            menu.Size = new Size(70, 99);
             // HelpButton.Location is relative to TopPanel, which sits at the form's origin, so it
             // can be treated as form client coordinates. Example: (652, -2) with height 50 gives
             // (652, 46), so the menu overlaps the button's bottom edge by 2 pixels.
-            xccd.Location = PointToScreen(new Point(HelpButton.Location.X, HelpButton.Location.Y + HelpButton.Height - 2));
-            xccd.Show();
+            menu.Location = PointToScreen(new Point(HelpButton.Location.X, HelpButton.Location.Y + HelpButton.Height - 2));
+            menu.Show();
         }
     }
 }

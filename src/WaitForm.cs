@@ -73,9 +73,7 @@ namespace CopyVideo
         {
 
             //图片在这里换
-            Graphics g;
-            g = Graphics.FromHwnd(Handle);
-            g.Dispose();
+            Graphics.FromHwnd(Handle).Dispose();
 
             if (_iCount == 0)
             {
@@ -121,12 +119,12 @@ namespace CopyVideo
         public void CopyDesktopImage()
         {
             //获取桌面大小
-            int BitmapHiehht, BitmapWidth;
+            int BitmapHeight, BitmapWidth;
             IntPtr BitmapHandle;
             IntPtr DesktopDC = GetDC(parentHandle);     // 这里指定了窗口句柄
             IntPtr MemoryDC = CreateCompatibleDC(DesktopDC);
             BitmapWidth = GetSystemMetrics(0);
-            BitmapHiehht = GetSystemMetrics(1);
+            BitmapHeight = GetSystemMetrics(1);
 
             // The bitmap is the size of the form, so the full-screen BitBlt below is clipped to
             // Width x Height.
@@ -134,7 +132,7 @@ namespace CopyVideo
             if (BitmapHandle != IntPtr.Zero)
             {
                 IntPtr OldBitmap = SelectObject(MemoryDC, BitmapHandle);
-                BitBlt(MemoryDC, 0, 0, BitmapWidth, BitmapHiehht, DesktopDC, this.Location.X, this.Location.Y, 13369376);
+                BitBlt(MemoryDC, 0, 0, BitmapWidth, BitmapHeight, DesktopDC, this.Location.X, this.Location.Y, (int)CopyPixelOperation.SourceCopy);
                 // The old bitmap is selected back so BitmapHandle is no longer held by the memory
                 // DC before it is converted and deleted.
                 SelectObject(MemoryDC, OldBitmap);
