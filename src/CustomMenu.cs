@@ -19,9 +19,14 @@ namespace CopyVideo
             this.Deactivate += new EventHandler(this.CustomMenu_Deactivate);
         }
 
+        /// <summary>
+        /// A settings dialog opens the popup while it runs modally, and once the dialog is active
+        /// again Mono's Form.Close leaves every other form open. So the popup is disposed, which
+        /// closes it, as CaptureWindow.Close does.
+        /// </summary>
         private void CustomMenu_Deactivate(object sender, EventArgs e)
         {
-            Close();
+            Dispose();
         }
     }
 }

@@ -95,6 +95,22 @@ namespace CopyVideo.Tests
                 Assert.Equal(home.PointToScreen(new Point(help.Left, help.Bottom - 2)), menu.Location);
                 Ui.Call(menu, "OnDeactivate", EventArgs.Empty);
                 Assert.True(menu.IsDisposed);
+
+                // A settings dialog opens it while the dialog runs modally, as the home window runs it.
+                Ui.Post(() => Ui.Click(home, "RecordScreenbutton"));
+                yield return (Func<bool>)(() => Ui.Open<ScreenSetting>() != null && Ui.Open<ScreenSetting>().Visible);
+                ScreenSetting dialog = Ui.Open<ScreenSetting>();
+                Ui.Click(dialog, "HelpButton");
+                menu = Ui.Open<CustomMenu>();
+                yield return (Func<bool>)(() => Form.ActiveForm == menu);
+                // The pointer goes into the popup and back into the dialog, which the window
+                // manager then gives the focus.
+                Cursor.Position = menu.PointToScreen(new Point(10, 10));
+                yield return 300;
+                Cursor.Position = dialog.PointToScreen(new Point(100, 400));
+                yield return (Func<bool>)(() => Form.ActiveForm == dialog);
+                yield return 300;
+                Assert.True(menu.IsDisposed);
             }
         }
     }
