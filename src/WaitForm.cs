@@ -73,7 +73,6 @@ namespace CopyVideo
         {
 
             //图片在这里换
-            Graphics.FromHwnd(Handle).Dispose();
 
             if (_iCount == 0)
             {
